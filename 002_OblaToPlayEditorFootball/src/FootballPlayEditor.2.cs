@@ -110,8 +110,8 @@ namespace OblaTo.PlayEditor.Football
             ((Control)radPlayerImageRed).Tag = Color.DarkRed;
             ((Control)radPlayerImageBlue).Tag = Color.DarkBlue;
             ((Control)radPlayerImageYellow).Tag = Color.Khaki;	// Instead of Yellow, which never prints
-            ((Control)radPlayerImageCircle).Tag = Shape.ShapeType.Circle;
-            ((Control)radPlayerImageSquare).Tag = Shape.ShapeType.Square;
+            ((Control)radPlayerImageCircle).Tag = Shape.ShapeType.Ellipse;
+            ((Control)radPlayerImageSquare).Tag = Shape.ShapeType.Rectangle;
             ((Control)radPlayerImageTriangle).Tag = Shape.ShapeType.Triangle;
 
             ((Control)radRouteImageStyleDashDot).Tag = DashStyle.DashDot;

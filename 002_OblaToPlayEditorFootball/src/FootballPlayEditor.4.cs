@@ -20,7 +20,7 @@ using OblaTo.PlayEditor.IControls.PreviewControl;
 using OblaTo.PlayEditor.Football.Logic;
 using OblaTo.PlayEditor.Football.Data;
 using OblaTo.UControls;
-using OblaTo.UControls.Shape;
+using static OblaTo.UControls.Shape;
 
 namespace OblaTo.PlayEditor.Football
 {

@@ -235,7 +235,7 @@ namespace OblaTo.PlayEditor.Football
                         if (oldText != newText && currentPlay != null && !currentPlay.IsDisposed
                             && currentPlay.FootballPlayers.Contains(oldText))
                         {
-                            currentPlay.FootballPlayers[currentPlayer.TreeNode.Tag].TreeNode.Text = newText;
+                            ((FootballPlayer)currentPlay.FootballPlayers[currentPlayer.TreeNode.Tag]).TreeNode.Text = newText;
                             savePlayer(false);
                             lblPlayerName.Text = newText;
                         }
@@ -262,7 +262,7 @@ namespace OblaTo.PlayEditor.Football
                         if (oldText != newText && currentPlaybook != null && !currentPlaybook.IsDisposed
                             && currentPlaybook.FootballPlays.Contains(oldText))
                         {
-                            currentPlaybook.FootballPlays[oldText].TreeNode.Text = newText;
+                            ((FootballPlay)currentPlaybook.FootballPlays[oldText]).TreeNode.Text = newText;
                             savePlay(false);
                             lblPlayName.Text = newText;
                         }

@@ -306,7 +306,7 @@ namespace OblaTo.PlayEditor.IControls.ExplorerControl
 		{
 			int index = 0;
 			FootballPlayer newFootballPlayer = new FootballPlayer();
-			while (FootballPlayer.LoadAll(ref newFootballPlayer, ref index) != null)
+			while (FootballPlayer.LoadAll(out newFootballPlayer, ref index) != null)
 			{
 				this.AddPlayerNode(newFootballPlayer);
 				newFootballPlayer = new FootballPlayer();
@@ -321,7 +321,7 @@ namespace OblaTo.PlayEditor.IControls.ExplorerControl
 		{
 			int index = 0;
 			FootballPlay newFootballPlay = new FootballPlay();
-			while (FootballPlay.LoadAll(ref newFootballPlay, ref index) != null)
+			while (FootballPlay.LoadAll(out newFootballPlay, ref index) != null)
 			{
 				this.AddPlayNode(newFootballPlay);
 				newFootballPlay = new FootballPlay();
@@ -336,7 +336,7 @@ namespace OblaTo.PlayEditor.IControls.ExplorerControl
 		{
 			int index = 0;
 			FootballPlaybook newFootballPlaybook = new FootballPlaybook();
-			while (FootballPlaybook.LoadAll(ref newFootballPlaybook, ref index) != null)
+			while (FootballPlaybook.LoadAll(out newFootballPlaybook, ref index) != null)
 			{
 				this.AddPlaybookNode(newFootballPlaybook);
 				newFootballPlaybook = new FootballPlaybook();

@@ -263,7 +263,7 @@ namespace OblaTo.PlayEditor.Football.Logic
                 {
                     var row = (DataRow) dbEnum.Current;
                     var player = (FootballPlayer) dictEnum.Value;
-                    player.RouteID = (int) row[FootballPlayPlayerData.Column.RouteID.ToString()];
+                    player.RouteID = (int) row[FootballPlayPlayerData.Column.Route_ID.ToString()];
                 }
 
                 // Taken back from the row, which was stamped with DateTime.Now when it was built.
@@ -619,7 +619,7 @@ namespace OblaTo.PlayEditor.Football.Logic
                 // load the data from the data row
                 ID = (int) playDataRow[FootballPlayData.Column.ID.ToString()];
                 TreeNode.Text = (string) playDataRow[FootballPlayData.Column.Name.ToString()];
-                BackGroundImageFileName = (string) playDataRow[FootballPlayData.Column.BackGroundImageFileName.ToString()];
+                BackGroundImageFileName = (string) playDataRow[FootballPlayData.Column.BackgroundImage.ToString()];
                 Width = (int) playDataRow[FootballPlayData.Column.Width.ToString()];
                 Height = (int) playDataRow[FootballPlayData.Column.Height.ToString()];
                 // Bitmap(Type, string) loads a manifest resource, so the stored file name is used
@@ -653,8 +653,8 @@ namespace OblaTo.PlayEditor.Football.Logic
                     // player ID.
                     footballPlayer.ScreenPosition = new Point((int) row[FootballPlayPlayerData.Column.XPosition.ToString()],
                         (int) row[FootballPlayPlayerData.Column.YPosition.ToString()]);
-                    footballPlayer.RouteID = (int) row[FootballPlayPlayerData.Column.RouteID.ToString()];
-                    footballPlayer.Read((int) row[FootballPlayPlayerData.Column.PlayerID.ToString()]);
+                    footballPlayer.RouteID = (int) row[FootballPlayPlayerData.Column.Route_ID.ToString()];
+                    footballPlayer.Read((int) row[FootballPlayPlayerData.Column.Player_ID.ToString()]);
                     // Two rows for the same player ID make AddPlayer throw, which is wrapped here.
                     AddPlayer(footballPlayer);
                 }
@@ -676,7 +676,7 @@ namespace OblaTo.PlayEditor.Football.Logic
                 playDataRow = playDataTable[0].NewRow();
                 playDataRow[FootballPlayData.Column.ID.ToString()] = ID;
                 playDataRow[FootballPlayData.Column.Name.ToString()] = TreeNode.Text;
-                playDataRow[FootballPlayData.Column.BackGroundImageFileName.ToString()] = BackGroundImageFileName;
+                playDataRow[FootballPlayData.Column.BackgroundImage.ToString()] = BackGroundImageFileName;
                 // The chained assignment also writes the picture box's current size into the
                 // play's Width and Height.
                 playDataRow[FootballPlayData.Column.Width.ToString()] = Width = PicPlay.Size.Width;
@@ -704,9 +704,9 @@ namespace OblaTo.PlayEditor.Football.Logic
                 while (dictEnum.MoveNext())
                 {
                     var newRow = playPlayerDataTable[0].NewRow();
-                    newRow[FootballPlayPlayerData.Column.PlayID.ToString()] = ID;
+                    newRow[FootballPlayPlayerData.Column.Play_ID.ToString()] = ID;
                     var footballPlayer = (FootballPlayer) dictEnum.Value;
-                    newRow[FootballPlayPlayerData.Column.PlayerID.ToString()] = footballPlayer.ID;
+                    newRow[FootballPlayPlayerData.Column.Player_ID.ToString()] = footballPlayer.ID;
 
                     // the save method does an add if the player id is 0, so we need to add the route if the route is new or exists
                     if (footballPlayer.Route != null && !footballPlayer.Route.IsDisposed)
@@ -714,12 +714,12 @@ namespace OblaTo.PlayEditor.Football.Logic
                         // Saving first gives a route its ID before that ID is written into the
                         // row.
                         footballPlayer.Route.Save();
-                        newRow[FootballPlayPlayerData.Column.RouteID.ToString()] = footballPlayer.Route.ID;
+                        newRow[FootballPlayPlayerData.Column.Route_ID.ToString()] = footballPlayer.Route.ID;
                     }
                     else
                     {
                         // route was deleted - save as 0
-                        newRow[FootballPlayPlayerData.Column.RouteID.ToString()] = 0;
+                        newRow[FootballPlayPlayerData.Column.Route_ID.ToString()] = 0;
                     }
 
                     // update position

@@ -220,7 +220,7 @@ namespace OblaTo.PlayEditor.Football.Logic
             DataRow routeDataRow = null; DataSet routePointDataSet = null;
             try
             {
-                Data.ReadOneRoute(RouteID, ref routeDataRow, ref routePointDataSet);
+                Data.ReadOneRoute(RouteID, out routeDataRow, out routePointDataSet);
                 // If the data layer leaves either value null, the route stays as it was and no
                 // error is raised.
                 if (routeDataRow != null && routePointDataSet != null)
@@ -311,18 +311,18 @@ namespace OblaTo.PlayEditor.Football.Logic
                 ID = (int)routeRow[FootballRouteData.Column.ID.ToString()];
                 // Save writes Color.Name, so a named colour such as Red reads back as Red. A name
                 // FromName does not know gives a colour whose ARGB value is 0.
-                Color = Color.FromName((string)routeRow[FootballRouteData.Column.COLOR.ToString()]);
+                Color = Color.FromName((string)routeRow[FootballRouteData.Column.Color.ToString()]);
 
                 // Only DashDot is recognised. Save writes LineType.ToString(), so a route saved as
                 // Dash, for example, reads back as Solid.
-                string lineTypeString = (string)routeRow[FootballRouteData.Column.LINE_TYPE.ToString()];
+                string lineTypeString = (string)routeRow[FootballRouteData.Column.LineType.ToString()];
                 if (lineTypeString == "DashDot")
                     LineType = DashStyle.DashDot;
                 else
                     LineType = DashStyle.Solid;
                 // Save writes EndType.ToString(), so Arrow, T and None all round-trip, and any
                 // other text falls back to Arrow. Setting the property also resets the pen's cap.
-                string endTypeString = (string)routeRow[FootballRouteData.Column.END_TYPE.ToString()];
+                string endTypeString = (string)routeRow[FootballRouteData.Column.EndType.ToString()];
                 if (endTypeString == "T")
                     EndType = EndStyle.T;
                 else if (endTypeString == "None")
@@ -337,7 +337,7 @@ namespace OblaTo.PlayEditor.Football.Logic
                 {
                     // The casts unbox the column values as int, so a column holding any other type
                     // throws and the whole load fails.
-                    p = new Point((int)row[FootballRoutePointData.Column.X_VALUE.ToString()], (int)row[FootballRoutePointData.Column.Y_VALUE.ToString()]);
+                    p = new Point((int)row[FootballRoutePointData.Column.PointX.ToString()], (int)row[FootballRoutePointData.Column.PointY.ToString()]);
                     Graphic.Points.Add(p);
                 }
             }
@@ -362,11 +362,11 @@ namespace OblaTo.PlayEditor.Football.Logic
                 // detached row goes to SaveRoute.
                 routeDataRow = tables[0].NewRow();
                 routeDataRow[FootballRouteData.Column.ID.ToString()] = ID;
-                routeDataRow[FootballRouteData.Column.COLOR.ToString()] = Color.Name;
+                routeDataRow[FootballRouteData.Column.Color.ToString()] = Color.Name;
                 // Line and end styles are stored as their enum names, the same text LoadRoute
                 // matches later.
-                routeDataRow[FootballRouteData.Column.LINE_TYPE.ToString()] = LineType.ToString();
-                routeDataRow[FootballRouteData.Column.END_TYPE.ToString()] = EndType.ToString();
+                routeDataRow[FootballRouteData.Column.LineType.ToString()] = LineType.ToString();
+                routeDataRow[FootballRouteData.Column.EndType.ToString()] = EndType.ToString();
             }
             catch (Exception ex)
             {
@@ -390,8 +390,8 @@ namespace OblaTo.PlayEditor.Football.Logic
                     // The cast throws if an element of Graphic.Points is not a Point, and that
                     // fails the whole conversion.
                     DataRow row = tables[0].NewRow(); Point point = (Point)p;
-                    row[FootballRoutePointData.Column.X_VALUE.ToString()] = point.X;
-                    row[FootballRoutePointData.Column.Y_VALUE.ToString()] = point.Y;
+                    row[FootballRoutePointData.Column.PointX.ToString()] = point.X;
+                    row[FootballRoutePointData.Column.PointY.ToString()] = point.Y;
                     tables[0].Rows.Add(row);
                 }
             }
