@@ -718,20 +718,20 @@ namespace OblaTo.PlayEditor.Football
         }
 
         /// <summary>
-        /// A drag over the panel is accepted as a move only when a play node is selected in the
-        /// explorer, a usable playbook is open, and the root's first child node has children.
+        /// A drag over the panel is accepted as a copy only when a play node is selected in the
+        /// explorer, a usable playbook is open, and the Plays folder has children.
         /// Otherwise the effect is None, which refuses the drop, so the DragDrop handler never
         /// runs.
         /// </summary>
         private void pnlPlaybook_DragEnter(object sender, System.Windows.Forms.DragEventArgs e)
         {
-            TreeNode thisNode = ((TreeView)peeExplorer).Nodes[0].Nodes[0];
+            TreeNode thisNode = peeExplorer.FindNodeByText(((TreeView)peeExplorer).Nodes[0], OblaTo.PlayEditor.IControls.ExplorerControl.PlayEditorExplorer.RootChildrenNodeTypes.Plays.ToString());
             if (peeExplorer.IsPlaySubNodeSelected &&
                 currentPlaybook != null &&
                 currentPlaybook.IsDisposed == false &&
                 thisNode.Nodes.Count > 0)
             {
-                e.Effect = DragDropEffects.Move;
+                e.Effect = DragDropEffects.Copy;
             }
             else
             {

@@ -611,9 +611,8 @@ namespace OblaTo.PlayEditor.Football
 
         private void picPlay_DragEnter(object sender, System.Windows.Forms.DragEventArgs e)
 		{
-			// The explorer's second child under the first root node must have children, or no
-			// player drop is allowed.
-			TreeNode parentTreeNode = this.peeExplorer.Nodes[0].Nodes[1];
+			// The Players folder must have children, or no player drop is allowed.
+			TreeNode parentTreeNode = this.peeExplorer.FindNodeByText(this.peeExplorer.Nodes[0], PlayEditorExplorer.RootChildrenNodeTypes.Players.ToString());
 			
 			// A drop shows the copy cursor only when a player node is selected in the explorer and
 			// a play is open; otherwise the drop is refused.

@@ -72,9 +72,9 @@ namespace OblaTo.PlayEditor.Football
 				currentPlayer = (FootballPlayer)sender;
 				if (!Diagram.ADiagramIsBeingDrawn)
 				{
-					// The third child of the first root node is searched for a node with the
-					// player's label, and that node becomes the player's TreeNode.
-					TreeNode phNode = this.peeExplorer.Nodes[0].Nodes[2];
+					// The Players folder is searched for a node with the player's label, and that
+					// node becomes the player's TreeNode.
+					TreeNode phNode = this.peeExplorer.FindNodeByText(this.peeExplorer.Nodes[0], PlayEditorExplorer.RootChildrenNodeTypes.Players.ToString());
 					TreeNode subNode = peeExplorer.FindNodeByText(phNode, currentPlayer.TreeNode.Text);
 					currentPlayer.TreeNode = subNode;
 					((Control)currentPlayer.Shape).MouseUp -= new MouseEventHandler(Shape_MouseUp);

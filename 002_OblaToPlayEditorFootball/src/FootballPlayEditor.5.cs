@@ -593,13 +593,12 @@ namespace OblaTo.PlayEditor.Football
         #endregion
 
 	    /// <summary>
-	    /// Looks up the node with this ID under the root's third child, Nodes[0].Nodes[2], selects
-	    /// it and loads the player into it. Plays use Nodes[0].Nodes[1] and playbooks use
-	    /// Nodes[0].Nodes[0].
+	    /// Looks up the node with this ID in the Players folder, selects it and loads the player
+	    /// into it. Plays and playbooks are looked up in their own folders the same way.
 	    /// </summary>
 	    public FootballPlayer LoadCurrentPlayer(int ID)
 	    {
-	        TreeNode playerFolderNode = peeExplorer.Nodes[0].Nodes[2];
+	        TreeNode playerFolderNode = peeExplorer.FindNodeByText(peeExplorer.Nodes[0], OblaTo.PlayEditor.IControls.ExplorerControl.PlayEditorExplorer.RootChildrenNodeTypes.Players.ToString());
 	        TreeNode getNodeByTag = peeExplorer.FindNodeByTag(playerFolderNode, ID);
 	        peeExplorer.SelectedNode = getNodeByTag;
 	        return LoadCurrentPlayer(ID, peeExplorer.SelectedNode);
@@ -648,7 +647,7 @@ namespace OblaTo.PlayEditor.Football
         
 		public FootballPlay LoadCurrentPlay(int ID)
 		{
-            TreeNode playFolderNode = peeExplorer.Nodes[0].Nodes[1];
+            TreeNode playFolderNode = peeExplorer.FindNodeByText(peeExplorer.Nodes[0], OblaTo.PlayEditor.IControls.ExplorerControl.PlayEditorExplorer.RootChildrenNodeTypes.Plays.ToString());
             TreeNode getNodeByTag = peeExplorer.FindNodeByTag(playFolderNode, ID);
             peeExplorer.SelectedNode = getNodeByTag;
             return LoadCurrentPlay(ID, peeExplorer.SelectedNode);
@@ -694,7 +693,7 @@ namespace OblaTo.PlayEditor.Football
 
         public FootballPlaybook LoadCurrentPlaybook(int ID)
         {
-            TreeNode   playbookFolderNode = peeExplorer.Nodes[0].Nodes[0];
+            TreeNode   playbookFolderNode = peeExplorer.FindNodeByText(peeExplorer.Nodes[0], OblaTo.PlayEditor.IControls.ExplorerControl.PlayEditorExplorer.RootChildrenNodeTypes.Playbooks.ToString());
             TreeNode getNodeByTag         = peeExplorer.FindNodeByTag(playbookFolderNode, ID);
             peeExplorer.SelectedNode      = getNodeByTag;
             return LoadCurrentPlaybook(ID, peeExplorer.SelectedNode);

@@ -26,9 +26,7 @@ namespace OblaTo.PlayEditor.IControls.ExplorerControl
 	{
 		#region enums
 		/// <summary>
-		/// The names double as the category nodes' display text, compared through ToString(). The
-		/// numeric value of Players (2) is also used as a child index under the root when a shape's
-		/// bitmap changes.
+		/// The names double as the category nodes' display text, compared through ToString().
 		/// </summary>
 		public enum RootChildrenNodeTypes
 		{
@@ -730,9 +728,9 @@ namespace OblaTo.PlayEditor.IControls.ExplorerControl
 				if (sender.GetType().Name == "Shape")
 				{
 					// The event carries only the shape, so the update runs only when the selected
-					// node is a child of root child 2 (RootChildrenNodeTypes.Players). It is the
-					// selected node's image slot that gets overwritten.
-					if (this.Nodes[RootNode].Nodes[(int)RootChildrenNodeTypes.Players].Nodes.Contains(this.SelectedNode))
+					// node is a child of the Players folder. It is the selected node's image slot
+					// that gets overwritten.
+					if (this.FindNodeByText(this.Nodes[RootNode], RootChildrenNodeTypes.Players.ToString()).Nodes.Contains(this.SelectedNode))
 					{
 						Shape shape = (Shape)sender;
 						TreeNode playersNode = this.FindNodeByText(this.Nodes[RootNode], RootChildrenNodeTypes.Players.ToString());

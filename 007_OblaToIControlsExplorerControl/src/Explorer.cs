@@ -402,6 +402,22 @@ namespace OblaTo.IControls.ExplorerControl
 		}
 
 		/// <summary>
+		/// Records where a press begins, so that a move away from it is taken as a drag, and
+		/// forgets it when the press ends without one.
+		/// </summary>
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			dragDropOrigin = new Point(e.X, e.Y);
+			base.OnMouseDown(e);
+		}
+
+		protected override void OnMouseUp(MouseEventArgs e)
+		{
+			dragDropOrigin = Point.Empty;
+			base.OnMouseUp(e);
+		}
+
+		/// <summary>
 		/// Assign this control's drag/drop state.
 		/// </summary>
 		/// <param name="e">(mouse pointer events)</param>
