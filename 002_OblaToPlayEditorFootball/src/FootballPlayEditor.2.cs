@@ -98,7 +98,7 @@ namespace OblaTo.PlayEditor.Football
             this.cmbxFieldImage.DataSource = playBackGrounds; 
             this.cmbxFieldImage.DisplayMember = "DisplayName";
             this.cmbxFieldImage.ValueMember = "FileName";
-            this.cmbxFieldImage.SelectedItem = 0;
+            this.cmbxFieldImage.SelectedIndex = 0;
             // The play picture starts on the colour half field, the first list entry. The image is
             // read from a manifest resource found in the namespace of this form's type, so the
             // file name must match an embedded resource.
@@ -655,9 +655,9 @@ namespace OblaTo.PlayEditor.Football
             {
                 // First, remove any previously added handlers!
                 ctxtPlaybookMenuItemRemovePlay.Click -= new EventHandler(ctxtPlaybookMenuItemRemovePlay_Click);
-        	    ((Menu)ctxtPlaybookMenu).MenuItems.Remove(ctxtPlaybookMenuItemRemovePlay);
+        	    if (ctxtPlaybookMenuItemRemovePlay.Parent == ((Menu)ctxtPlaybookMenu)) ((Menu)ctxtPlaybookMenu).MenuItems.Remove(ctxtPlaybookMenuItemRemovePlay);
                 ctxtPlaybookMenuItemViewPlay.Click -= new EventHandler(ctxtPlaybookMenuItemViewPlay_Click);
-                ((Menu)ctxtPlaybookMenu).MenuItems.Remove(ctxtPlaybookMenuItemViewPlay);
+                if (ctxtPlaybookMenuItemViewPlay.Parent == ((Menu)ctxtPlaybookMenu)) ((Menu)ctxtPlaybookMenu).MenuItems.Remove(ctxtPlaybookMenuItemViewPlay);
 
                 // With no usable playbook the menu stays empty and is not shown.
                 if (currentPlaybook != null && 

@@ -102,25 +102,25 @@ namespace OblaTo.PlayEditor.Football
         private void clearPlayContextMenu()
 		{
 			ctxtPlayMenuItemEndRoute.Click -= new System.EventHandler(this.ctxtPlayMenuItemEndRoute_Click);
-			ctxtPlayMenu.MenuItems.Remove(ctxtPlayMenuItemEndRoute);
+			if (ctxtPlayMenuItemEndRoute.Parent == ctxtPlayMenu) ctxtPlayMenu.MenuItems.Remove(ctxtPlayMenuItemEndRoute);
 
 			ctxtPlayMenuItemDeleteRoute.Click -= new System.EventHandler(this.ctxtPlayMenuItemDeleteRoute_Click);
-			ctxtPlayMenu.MenuItems.Remove(ctxtPlayMenuItemDeleteRoute);
+			if (ctxtPlayMenuItemDeleteRoute.Parent == ctxtPlayMenu) ctxtPlayMenu.MenuItems.Remove(ctxtPlayMenuItemDeleteRoute);
 
 			ctxtPlayMenuItemActivatePlayer.Click -= new System.EventHandler(this.ctxtPlayMenuItemActivatePlayer_Click);
-			ctxtPlayMenu.MenuItems.Remove(ctxtPlayMenuItemActivatePlayer);
+			if (ctxtPlayMenuItemActivatePlayer.Parent == ctxtPlayMenu) ctxtPlayMenu.MenuItems.Remove(ctxtPlayMenuItemActivatePlayer);
 
 			ctxtPlayMenuItemDeletePlayer.Click -= new System.EventHandler(this.ctxtPlayMenuItemDeletePlayer_Click);
-			ctxtPlayMenu.MenuItems.Remove(ctxtPlayMenuItemDeletePlayer);
+			if (ctxtPlayMenuItemDeletePlayer.Parent == ctxtPlayMenu) ctxtPlayMenu.MenuItems.Remove(ctxtPlayMenuItemDeletePlayer);
 
 			ctxtPlayMenuItemReplicatePlay.Click -= new System.EventHandler(this.ctxtPlayMenuItemReplicatePlay_Click);
-			ctxtPlayMenu.MenuItems.Remove(ctxtPlayMenuItemReplicatePlay);
+			if (ctxtPlayMenuItemReplicatePlay.Parent == ctxtPlayMenu) ctxtPlayMenu.MenuItems.Remove(ctxtPlayMenuItemReplicatePlay);
 
 			ctxtPlayMenuItemReplicatePlayFormation.Click -= new System.EventHandler(this.ctxtPlayMenuItemReplicatePlayFormation_Click);
-			ctxtPlayMenu.MenuItems.Remove(ctxtPlayMenuItemReplicatePlayFormation);
+			if (ctxtPlayMenuItemReplicatePlayFormation.Parent == ctxtPlayMenu) ctxtPlayMenu.MenuItems.Remove(ctxtPlayMenuItemReplicatePlayFormation);
 
 			ctxtPlayMenuItemCopyToClipboard.Click -= new System.EventHandler(this.ctxtPlayMenuItemCopyToClipboard_Click);
-			ctxtPlayMenu.MenuItems.Remove(ctxtPlayMenuItemCopyToClipboard);
+			if (ctxtPlayMenuItemCopyToClipboard.Parent == ctxtPlayMenu) ctxtPlayMenu.MenuItems.Remove(ctxtPlayMenuItemCopyToClipboard);
 		}
 
         private void picPlay_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -152,17 +152,17 @@ namespace OblaTo.PlayEditor.Football
 				{
 
 					ctxtPlayMenuItemReplicatePlay.Click -= new System.EventHandler(this.ctxtPlayMenuItemReplicatePlay_Click);
-					ctxtPlayMenu.MenuItems.Remove(ctxtPlayMenuItemReplicatePlay);
+					if (ctxtPlayMenuItemReplicatePlay.Parent == ctxtPlayMenu) ctxtPlayMenu.MenuItems.Remove(ctxtPlayMenuItemReplicatePlay);
 
 					ctxtPlayMenuItemReplicatePlayFormation.Click -= new System.EventHandler(this.ctxtPlayMenuItemReplicatePlayFormation_Click);
-					ctxtPlayMenu.MenuItems.Remove(ctxtPlayMenuItemReplicatePlayFormation);
+					if (ctxtPlayMenuItemReplicatePlayFormation.Parent == ctxtPlayMenu) ctxtPlayMenu.MenuItems.Remove(ctxtPlayMenuItemReplicatePlayFormation);
 
 
 					ctxtPlayMenuItemCopyToClipboard.Click -= new System.EventHandler(this.ctxtPlayMenuItemCopyToClipboard_Click);
-					ctxtPlayMenu.MenuItems.Remove(ctxtPlayMenuItemCopyToClipboard);
+					if (ctxtPlayMenuItemCopyToClipboard.Parent == ctxtPlayMenu) ctxtPlayMenu.MenuItems.Remove(ctxtPlayMenuItemCopyToClipboard);
 
 					ctxtExplorerMenuItemDeletePlay.Click -= new System.EventHandler(this.btnPlayDelete_Click);
-					ctxtPlayMenu.MenuItems.Remove(ctxtExplorerMenuItemDeletePlay);
+					if (ctxtExplorerMenuItemDeletePlay.Parent == ctxtPlayMenu) ctxtPlayMenu.MenuItems.Remove(ctxtExplorerMenuItemDeletePlay);
 
 					ctxtPlayMenuItemEndRoute.Click += new System.EventHandler(this.ctxtPlayMenuItemEndRoute_Click);
 					ctxtPlayMenu.MenuItems.Add(ctxtPlayMenuItemEndRoute);
@@ -209,7 +209,7 @@ namespace OblaTo.PlayEditor.Football
 			// The item detaches itself after use; picPlay_MouseUp adds it back only when it
 			// applies again.
 			ctxtPlayMenuItemActivatePlayer.Click -= new System.EventHandler(this.ctxtPlayMenuItemActivatePlayer_Click);
-			ctxtPlayMenu.MenuItems.Remove(ctxtPlayMenuItemActivatePlayer);
+			if (ctxtPlayMenuItemActivatePlayer.Parent == ctxtPlayMenu) ctxtPlayMenu.MenuItems.Remove(ctxtPlayMenuItemActivatePlayer);
 		}
 
         private void ctxtPlayMenuItemEndRoute_Click(Object sender, EventArgs e)
@@ -222,7 +222,7 @@ namespace OblaTo.PlayEditor.Football
 			this.prvPreviewer.UpdateImageBasedOnCurrentNode(peeExplorer, null);
 
 			ctxtPlayMenuItemEndRoute.Click -= new System.EventHandler(this.ctxtPlayMenuItemEndRoute_Click);
-			ctxtPlayMenu.MenuItems.Remove(ctxtPlayMenuItemEndRoute);
+			if (ctxtPlayMenuItemEndRoute.Parent == ctxtPlayMenu) ctxtPlayMenu.MenuItems.Remove(ctxtPlayMenuItemEndRoute);
 		}
 
         /// <summary>
@@ -241,7 +241,7 @@ namespace OblaTo.PlayEditor.Football
 				this.prvPreviewer.UpdateImageBasedOnCurrentNode(peeExplorer, null);
 
 				ctxtPlayMenuItemDeleteRoute.Click -= new System.EventHandler(this.ctxtPlayMenuItemDeleteRoute_Click);
-				ctxtPlayMenu.MenuItems.Remove(ctxtPlayMenuItemDeleteRoute);
+				if (ctxtPlayMenuItemDeleteRoute.Parent == ctxtPlayMenu) ctxtPlayMenu.MenuItems.Remove(ctxtPlayMenuItemDeleteRoute);
 			}
 		}
 
@@ -262,7 +262,7 @@ namespace OblaTo.PlayEditor.Football
 				this.prvPreviewer.UpdateImageBasedOnCurrentNode(peeExplorer, null);
 
 				ctxtPlayMenuItemDeleteRoute.Click -= new System.EventHandler(this.ctxtPlayMenuItemDeletePlayer_Click);
-				ctxtPlayMenu.MenuItems.Remove(ctxtPlayMenuItemDeletePlayer);
+				if (ctxtPlayMenuItemDeletePlayer.Parent == ctxtPlayMenu) ctxtPlayMenu.MenuItems.Remove(ctxtPlayMenuItemDeletePlayer);
 
 			}
 		}
@@ -298,7 +298,7 @@ namespace OblaTo.PlayEditor.Football
 			this.tbcEditor.SelectedTab = this.tbpPlay;
 			this.replicatePlay();
 			ctxtPlayMenuItemReplicatePlay.Click -= new System.EventHandler(this.ctxtPlayMenuItemReplicatePlay_Click);
-			ctxtPlayMenu.MenuItems.Remove(ctxtPlayMenuItemReplicatePlay);
+			if (ctxtPlayMenuItemReplicatePlay.Parent == ctxtPlayMenu) ctxtPlayMenu.MenuItems.Remove(ctxtPlayMenuItemReplicatePlay);
 
 		}
 
@@ -308,7 +308,7 @@ namespace OblaTo.PlayEditor.Football
 			this.replicateFormation();
 
 			ctxtPlayMenuItemReplicatePlayFormation.Click -= new System.EventHandler(this.ctxtPlayMenuItemReplicatePlayFormation_Click);
-			ctxtPlayMenu.MenuItems.Remove(ctxtPlayMenuItemReplicatePlayFormation);
+			if (ctxtPlayMenuItemReplicatePlayFormation.Parent == ctxtPlayMenu) ctxtPlayMenu.MenuItems.Remove(ctxtPlayMenuItemReplicatePlayFormation);
 
 		}
 

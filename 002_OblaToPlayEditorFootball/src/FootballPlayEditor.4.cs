@@ -38,7 +38,7 @@ namespace OblaTo.PlayEditor.Football
 			Control c = (Control)sender;
 			clearPlayContextMenu();
 			this.ctxtExplorerMenuItemDeletePlay.Click -= new System.EventHandler(this.btnPlayDelete_Click);
-			this.ctxtPlayMenu.MenuItems.Remove(this.ctxtExplorerMenuItemDeletePlay);
+			if (this.ctxtExplorerMenuItemDeletePlay.Parent == this.ctxtPlayMenu) this.ctxtPlayMenu.MenuItems.Remove(this.ctxtExplorerMenuItemDeletePlay);
 
 			if (e.Button == MouseButtons.Right && !Diagram.ADiagramIsBeingDrawn)
 			{

@@ -37,29 +37,29 @@ namespace OblaTo.PlayEditor.Football
         private void clearExplorerContextMenu()
         {
             ctxtExplorerMenuItemAddPlaybook.Click -= new System.EventHandler(this.btnPlaybookNew_Click);
-            this.ctxtExplorerMenu.MenuItems.Remove(this.ctxtExplorerMenuItemAddPlaybook);
+            if (this.ctxtExplorerMenuItemAddPlaybook.Parent == this.ctxtExplorerMenu) this.ctxtExplorerMenu.MenuItems.Remove(this.ctxtExplorerMenuItemAddPlaybook);
             ctxtExplorerMenuItemAddPlay.Click -= new System.EventHandler(this.btnPlayNew_Click);
-            this.ctxtExplorerMenu.MenuItems.Remove(this.ctxtExplorerMenuItemAddPlay);
+            if (this.ctxtExplorerMenuItemAddPlay.Parent == this.ctxtExplorerMenu) this.ctxtExplorerMenu.MenuItems.Remove(this.ctxtExplorerMenuItemAddPlay);
             ctxtExplorerMenuItemAddPlayer.Click -= new System.EventHandler(this.btnPlayerNew_Click);
-            this.ctxtExplorerMenu.MenuItems.Remove(this.ctxtExplorerMenuItemAddPlayer);
+            if (this.ctxtExplorerMenuItemAddPlayer.Parent == this.ctxtExplorerMenu) this.ctxtExplorerMenu.MenuItems.Remove(this.ctxtExplorerMenuItemAddPlayer);
             ctxtExplorerMenuItemDeletePlaybook.Click -= new System.EventHandler(this.btnPlaybookDelete_Click);
-            this.ctxtExplorerMenu.MenuItems.Remove(this.ctxtExplorerMenuItemDeletePlaybook);
+            if (this.ctxtExplorerMenuItemDeletePlaybook.Parent == this.ctxtExplorerMenu) this.ctxtExplorerMenu.MenuItems.Remove(this.ctxtExplorerMenuItemDeletePlaybook);
             ctxtExplorerMenuItemDeletePlay.Click -= new System.EventHandler(this.btnPlayDelete_Click);
-            this.ctxtExplorerMenu.MenuItems.Remove(this.ctxtExplorerMenuItemDeletePlay);
+            if (this.ctxtExplorerMenuItemDeletePlay.Parent == this.ctxtExplorerMenu) this.ctxtExplorerMenu.MenuItems.Remove(this.ctxtExplorerMenuItemDeletePlay);
             ctxtExplorerMenuItemDeletePlayer.Click -= new System.EventHandler(this.btnPlayerDelete_Click);
-            this.ctxtExplorerMenu.MenuItems.Remove(this.ctxtExplorerMenuItemDeletePlayer);
+            if (this.ctxtExplorerMenuItemDeletePlayer.Parent == this.ctxtExplorerMenu) this.ctxtExplorerMenu.MenuItems.Remove(this.ctxtExplorerMenuItemDeletePlayer);
             ctxtExplorerMenuItemViewPlaybook.Click -= new System.EventHandler(this.ctxtExplorerMenuItemViewPlaybook_Click);
-            this.ctxtExplorerMenu.MenuItems.Remove(this.ctxtExplorerMenuItemViewPlaybook);
+            if (this.ctxtExplorerMenuItemViewPlaybook.Parent == this.ctxtExplorerMenu) this.ctxtExplorerMenu.MenuItems.Remove(this.ctxtExplorerMenuItemViewPlaybook);
             ctxtExplorerMenuItemViewPlay.Click -= new System.EventHandler(this.ctxtExplorerMenuItemViewPlay_Click);
-            this.ctxtExplorerMenu.MenuItems.Remove(this.ctxtExplorerMenuItemViewPlay);
+            if (this.ctxtExplorerMenuItemViewPlay.Parent == this.ctxtExplorerMenu) this.ctxtExplorerMenu.MenuItems.Remove(this.ctxtExplorerMenuItemViewPlay);
             ctxtExplorerMenuItemViewPlayer.Click -= new System.EventHandler(this.ctxtExplorerMenuItemViewPlayer_Click);
-            this.ctxtExplorerMenu.MenuItems.Remove(this.ctxtExplorerMenuItemViewPlayer);
+            if (this.ctxtExplorerMenuItemViewPlayer.Parent == this.ctxtExplorerMenu) this.ctxtExplorerMenu.MenuItems.Remove(this.ctxtExplorerMenuItemViewPlayer);
             ctxtPlayMenuItemReplicatePlay.Click -= new System.EventHandler(this.ctxtPlayMenuItemReplicatePlay_Click);
-            this.ctxtExplorerMenu.MenuItems.Remove(this.ctxtPlayMenuItemReplicatePlay);
+            if (this.ctxtPlayMenuItemReplicatePlay.Parent == this.ctxtExplorerMenu) this.ctxtExplorerMenu.MenuItems.Remove(this.ctxtPlayMenuItemReplicatePlay);
             ctxtPlayMenuItemReplicatePlayFormation.Click -= new System.EventHandler(this.ctxtPlayMenuItemReplicatePlayFormation_Click);
-            this.ctxtExplorerMenu.MenuItems.Remove(this.ctxtPlayMenuItemReplicatePlayFormation);
+            if (this.ctxtPlayMenuItemReplicatePlayFormation.Parent == this.ctxtExplorerMenu) this.ctxtExplorerMenu.MenuItems.Remove(this.ctxtPlayMenuItemReplicatePlayFormation);
             ctxtPlayMenuItemCopyToClipboard.Click -= new System.EventHandler(this.ctxtPlayMenuItemCopyToClipboard_Click);
-            this.ctxtExplorerMenu.MenuItems.Remove(this.ctxtPlayMenuItemCopyToClipboard);
+            if (this.ctxtPlayMenuItemCopyToClipboard.Parent == this.ctxtExplorerMenu) this.ctxtExplorerMenu.MenuItems.Remove(this.ctxtPlayMenuItemCopyToClipboard);
         }
 
         /// <summary>
