@@ -11,7 +11,7 @@ namespace OblaTo.PlayEditor.Football.Tests
 {
 	public class DataTests
 	{
-		private static FootballPlayer SavedPlayer(string name)
+		internal static FootballPlayer SavedPlayer(string name)
 		{
 			var player = new FootballPlayer(false, Shape.ShapeType.Triangle, Color.DarkBlue, Color.White, Color.Black, "QB");
 			player.TreeNode.Text = name;
@@ -23,7 +23,7 @@ namespace OblaTo.PlayEditor.Football.Tests
 		/// A play on a field, with the saved player placed on it as a drop does, whose route has
 		/// a start and one more point.
 		/// </summary>
-		private static FootballPlay SavedPlayWithRoute(FootballPlayer template)
+		internal static FootballPlay SavedPlayWithRoute(FootballPlayer template)
 		{
 			var field = new PictureBox { Size = new Size(400, 300) };
 			new Form().Controls.Add(field);
