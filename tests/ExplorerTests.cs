@@ -27,5 +27,25 @@ namespace OblaTo.PlayEditor.Football.Tests
 			Assert.False(explorer.DragDropAvailable);
 			form.Dispose();
 		}
+	
+		[Fact]
+		public void RemovingTheSelectedNodeSelectsItsNeighbourWithoutEverOfferingTheRemovedOne()
+		{
+			var explorer = new Explorer();
+			var players = explorer.Nodes.Add("Players");
+			var removed = players.Nodes.Add("Receiver");
+			var neighbour = players.Nodes.Add("Tackle");
+			var form = new Form();
+			form.Controls.Add(explorer);
+			form.Show();
+			explorer.SelectedNode = removed;
+			explorer.BeforeSelect += (sender, e) => Assert.NotSame(removed, explorer.SelectedNode);
+
+			explorer.RemoveCurrentlySelectedChildNode(removed, players);
+
+			Assert.Same(neighbour, explorer.SelectedNode);
+			Assert.Equal(1, players.Nodes.Count);
+			form.Dispose();
+		}
 	}
 }

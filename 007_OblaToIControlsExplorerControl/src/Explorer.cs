@@ -361,7 +361,9 @@ namespace OblaTo.IControls.ExplorerControl
 
 				// currentNode.Index is its position among its own parent's children, so parentNode
 				// must be that parent; otherwise a different node at that position is removed or
-				// the index is out of range.
+				// the index is out of range. The selection is cleared first, so the removal itself
+				// selects nothing and the removed node is never the selection that handlers see.
+				this.SelectedNode = null;
 				parentNode.Nodes.RemoveAt(currentNode.Index);
 				this.SelectedNode = adjacentNode;
 				// Returns keyboard focus to the tree after the removal and reselection.
