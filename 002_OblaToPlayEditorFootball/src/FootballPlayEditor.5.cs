@@ -229,11 +229,11 @@ namespace OblaTo.PlayEditor.Football
                     peeExplorer.SelectedNode.Text = newText;
                     if (!peeExplorer.LabelNotUnique(peeExplorer.SelectedNode))
                     {
-                        // The new name is pushed into the current play only when that play holds a
-                        // player under the old name. The save also happens only in that case, so
-                        // renaming a player that is not in the loaded play is not saved here.
+                        // The new name is pushed into the current play only when that play holds
+                        // this player, whose ID is its key there. The save also happens only in that
+                        // case, so renaming a player that is not in the loaded play is not saved here.
                         if (oldText != newText && currentPlay != null && !currentPlay.IsDisposed
-                            && currentPlay.FootballPlayers.Contains(oldText))
+                            && currentPlay.FootballPlayers.Contains(currentPlayer.TreeNode.Tag))
                         {
                             ((FootballPlayer)currentPlay.FootballPlayers[currentPlayer.TreeNode.Tag]).TreeNode.Text = newText;
                             savePlayer(false);
