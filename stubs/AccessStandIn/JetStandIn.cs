@@ -20,7 +20,6 @@ namespace OblaTo.Stubs.Access
 		public static readonly JetFactory Instance = new JetFactory();
 
 		public override DbConnection CreateConnection() { return new JetConnection(); }
-		public override DbCommand CreateCommand() { return new JetCommand(); }
 		public override DbParameter CreateParameter() { return new SqliteParameter(); }
 		public override DbDataAdapter CreateDataAdapter() { return new JetDataAdapter(); }
 	}
