@@ -23,12 +23,12 @@ namespace OblaTo.PlayEditor.Football.Tests
 		/// A play on a field, with the saved player placed on it as a drop does, whose route has
 		/// a start and one more point.
 		/// </summary>
-		internal static FootballPlay SavedPlayWithRoute(FootballPlayer template)
+		internal static FootballPlay SavedPlayWithRoute(FootballPlayer template, string name = "Slant")
 		{
 			var field = new PictureBox { Size = new Size(400, 300) };
 			new Form().Controls.Add(field);
 			var play = new FootballPlay(field);
-			play.TreeNode.Text = "Slant";
+			play.TreeNode.Text = name;
 			play.BackGroundImageFileName = "Whiteboard.bmp";
 			var placed = new FootballPlayer(false, new Point(100, 200), template.TypeOfShape, template.GradientColor1,
 				Color.White, Color.Black, template.Text, true, true, 500, ContentAlignment.TopCenter);

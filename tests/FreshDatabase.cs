@@ -8,9 +8,10 @@ using Xunit;
 namespace OblaTo.PlayEditor.Football.Tests
 {
 	/// <summary>
-	/// Gives each test an empty copy of the database that the build makes, in a folder of its
-	/// own that becomes the working folder, with the file names that the program's settings use,
-	/// and opens it for the data classes as the main window does.
+	/// Gives each test an empty copy of the database that the test build makes from the schema,
+	/// never the program's working file, in a folder of its own that becomes the working folder,
+	/// with the file names that the program's settings use, and opens it for the data classes as
+	/// the main window does.
 	/// </summary>
 	public static class FreshDatabase
 	{

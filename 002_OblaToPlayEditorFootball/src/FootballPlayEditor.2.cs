@@ -621,10 +621,12 @@ namespace OblaTo.PlayEditor.Football
         /// <summary>
         /// Entering a thumbnail makes it the selected one: the previous one returns to a flat
         /// border and this one gets a 3D border. Because the mouse enters before it clicks, the
-        /// click handlers below act on the thumbnail under the pointer.
+        /// click handlers below act on the thumbnail under the pointer. Entering the thumbnail
+        /// that is already selected changes nothing.
         /// </summary>
         private void picPlaybookPlay_MouseEnter(object sender, System.EventArgs e)
         {
+            if (sender == currentlySelectedPlaybookPlay) return;
             // Store for deleting/context menuing
             if (currentlySelectedPlaybookPlay != null)
             {

@@ -217,6 +217,7 @@ namespace OblaTo.PlayEditor.Football
             if (e.Label != null)
             {
                 cancelExpandCollapse = false;
+                cancelSelect = false;
 
                 tbcEditor.Enabled = true;
                 if (peeExplorer.IsPlayerSubNodeSelected && currentPlayer != null && !currentPlayer.IsDisposed)
@@ -251,8 +252,8 @@ namespace OblaTo.PlayEditor.Football
                 else if (peeExplorer.IsPlaySubNodeSelected && currentPlay != null && !currentPlay.IsDisposed)
                 {
                     // Example: renaming play "Sweep" to "Dive" stores "Dive" on the node. If it is
-                    // unique and the playbook contains "Sweep", that playbook entry's node text
-                    // also becomes "Dive", the play is saved and the tab heading shows "Dive".
+                    // unique and the playbook's entry "Sweep" is this play, that entry moves to the
+                    // key "Dive" with its node text, the play is saved and the tab heading shows "Dive".
                     originNode = e.Node;
                     string oldText = peeExplorer.SelectedNode.Text;
                     string newText = e.Label;
@@ -260,9 +261,13 @@ namespace OblaTo.PlayEditor.Football
                     if (!peeExplorer.LabelNotUnique(peeExplorer.SelectedNode))
                     {
                         if (oldText != newText && currentPlaybook != null && !currentPlaybook.IsDisposed
-                            && currentPlaybook.FootballPlays.Contains(oldText))
+                            && currentPlaybook.FootballPlays.Contains(oldText)
+                            && ((FootballPlay)currentPlaybook.FootballPlays[oldText]).ID == currentPlay.ID)
                         {
-                            ((FootballPlay)currentPlaybook.FootballPlays[oldText]).TreeNode.Text = newText;
+                            FootballPlay playbookPlay = (FootballPlay)currentPlaybook.FootballPlays[oldText];
+                            currentPlaybook.FootballPlays.Remove(oldText);
+                            playbookPlay.TreeNode.Text = newText;
+                            currentPlaybook.FootballPlays.Add(newText, playbookPlay);
                             savePlay(false);
                             lblPlayName.Text = newText;
                         }

@@ -250,13 +250,16 @@ namespace OblaTo.PlayEditor.Football
 					playX = playX + (float)230;
 				}
 
-				// Six plays fill a page; breaking here leaves result true, so another page is
-				// requested.
+				// Six plays fill a page; another page is requested only while a play is left
+				// after the sixth.
 				if (ctr == 6)
-					break;				
+				{
+					result = this.currentPlaybook.FootballPlays.IndexOfKey(this.printPlayEnumerator.Key) < this.currentPlaybook.FootballPlays.Count - 1;
+					break;
+				}
 			}
 			
-			// result is false only when MoveNext has run out of plays, which ends the print job.
+			// result is false once no play is left to print, which ends the print job.
 			if (result == false)
 			{
 				ev.HasMorePages = false;
@@ -410,10 +413,8 @@ namespace OblaTo.PlayEditor.Football
 
 		private void mnuFileExit_Click(object sender, EventArgs e)
 		{
-			//Make sure and save everything before exiting.
-			OnClosing(new CancelEventArgs());
-			
-			Application.Exit();
+			//Closing the main form runs OnClosing once, which saves everything before exiting.
+			this.Close();
 		}
 
 		/// <summary>

@@ -540,8 +540,7 @@ namespace OblaTo.PlayEditor.IControls.ExplorerControl
 		/// <summary>
 		/// Cancels editing of the root and the three category nodes, because every category lookup
 		/// depends on their text staying unchanged. The checks go by SelectedNode rather than
-		/// e.Node, and besides cancelling this edit they also set LabelEdit to false on the
-		/// control.
+		/// e.Node, and cancel only this edit, so other nodes can still be renamed.
 		/// </summary>
 		protected override void OnBeforeLabelEdit(NodeLabelEditEventArgs e)
 		{
@@ -551,23 +550,19 @@ namespace OblaTo.PlayEditor.IControls.ExplorerControl
 			}
 			if (this.TopNode.IsSelected)
 			{
-				this.LabelEdit = false;
 				e.CancelEdit = true;
 			}
 
 			if (this.IsPlaybookNodeSelected)
 			{
-				this.LabelEdit = false;
 				e.CancelEdit = true;
 			}
 			else if(this.IsPlayNodeSelected)
 			{
-				this.LabelEdit = false;
 				e.CancelEdit = true;
 			}
 			else if (this.IsPlayerNodeSelected)
 			{
-				this.LabelEdit = false;
 				e.CancelEdit = true;
 			}
 
