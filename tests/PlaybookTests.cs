@@ -11,7 +11,7 @@ namespace OblaTo.PlayEditor.Football.Tests
 {
 	public class PlaybookTests
 	{
-		private static FootballPlaybook SavedPlaybook(string name, params FootballPlay[] plays)
+		internal static FootballPlaybook SavedPlaybook(string name, params FootballPlay[] plays)
 		{
 			var playbook = new FootballPlaybook();
 			playbook.TreeNode.Text = name;
@@ -87,7 +87,7 @@ namespace OblaTo.PlayEditor.Football.Tests
 				var explorer = Editor.Get<PlayEditorExplorer>(form, "peeExplorer");
 				form.LoadCurrentPlaybook(playbook.ID);
 				form.LoadCurrentPlay(dive.ID);
-				Editor.Call(explorer, "OnAfterLabelEdit", new NodeLabelEditEventArgs(explorer.SelectedNode, "Blast"));
+				ExplorerTests.Rename(explorer, "Blast");
 				var current = Editor.Get<FootballPlaybook>(form, "currentPlaybook");
 				Assert.Equal(new object[] { "Blast", "Sweep" }, current.FootballPlays.GetKeyList().Cast<object>().ToArray());
 
@@ -102,8 +102,8 @@ namespace OblaTo.PlayEditor.Football.Tests
 
 				// A new play first named as the playbook's Sweep, refused, then renamed, leaves Sweep be.
 				Editor.Call(Editor.Get<Button>(form, "btnPlayNew"), "OnClick", EventArgs.Empty);
-				Editor.Answer(DialogResult.OK, () => Editor.Call(explorer, "OnAfterLabelEdit", new NodeLabelEditEventArgs(explorer.SelectedNode, "Sweep")));
-				Editor.Call(explorer, "OnAfterLabelEdit", new NodeLabelEditEventArgs(explorer.SelectedNode, "Power"));
+				Editor.Answer(DialogResult.OK, () => ExplorerTests.Rename(explorer, "Sweep"));
+				ExplorerTests.Rename(explorer, "Power");
 				Assert.Equal(new object[] { "Sweep" }, current.FootballPlays.GetKeyList().Cast<object>().ToArray());
 			}
 		}
