@@ -1,3 +1,4 @@
+using System.Data;
 using System.Linq;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -104,6 +105,59 @@ namespace OblaTo.PlayEditor.Football.Tests
 			read = new FootballPlaybook();
 			read.Read(playbook.ID);
 			Assert.Empty(read.FootballPlays);
+		}
+
+		[Fact]
+		public void ReadingAMissingIDThroughTheReaderGivesAnEmptyTable()
+		{
+			FreshDatabase.Open();
+			var results = new[]
+			{
+				new FootballPlayerData().ReadOnePlayer(9999, true),
+				new FootballPlayData().ReadOnePlay(9999, true),
+				new FootballPlayPlayerData().ReadOnePlayPlayer(9999, true),
+				new FootballPlaybookData().ReadOnePlaybook(9999, true),
+				new FootballPlaybookPlayData().ReadOnePlaybookPlay(9999, true),
+				new FootballRouteData().ReadOneRoute(9999, true),
+				new FootballRoutePointData().ReadOneRoutePoints(9999, true),
+			};
+
+			Assert.All(results, result => Assert.Empty(result.Tables[0].Rows));
+		}
+
+		[Fact]
+		public void ARouteSavedAgainWithMorePointsKeepsThemAll()
+		{
+			FreshDatabase.Open();
+			var play = SavedPlayWithRoute(SavedPlayer("Receiver"));
+			var placed = (FootballPlayer)play.FootballPlayers.Values.Cast<object>().Single();
+			placed.Route.Graphic.Points.Add(new Point(200, 100));
+			play.Save();
+
+			var read = new FootballPlay();
+			read.Read(play.ID);
+			var points = ((FootballPlayer)read.FootballPlayers.Values.Cast<object>().Single()).Route.Graphic.Points;
+			Assert.Equal(new object[] { new Point(116, 200), new Point(150, 100), new Point(200, 100) }, points.ToArray());
+		}
+
+		[Fact]
+		public void PlaybookPlaysAreSavedUnderThePlaybookTheyAreSavedFor()
+		{
+			FreshDatabase.Open();
+			var play = SavedPlayWithRoute(SavedPlayer("Receiver"));
+			var playbook = PlaybookTests.SavedPlaybook("Offense");
+			var links = new DataSet();
+			DataTable table = FootballPlaybookPlayData.GetTableSchema(links)[0];
+			DataRow link = table.NewRow();
+			link[FootballPlaybookPlayData.Column.Playbook_ID.ToString()] = 0;
+			link[FootballPlaybookPlayData.Column.Play_ID.ToString()] = play.ID;
+			table.Rows.Add(link);
+
+			new FootballPlaybookPlayData().SavePlaybookPlays(playbook.ID, links);
+
+			var read = new FootballPlaybook();
+			read.Read(playbook.ID);
+			Assert.Equal(new object[] { "Slant" }, read.FootballPlays.GetKeyList().Cast<object>().ToArray());
 		}
 	}
 }

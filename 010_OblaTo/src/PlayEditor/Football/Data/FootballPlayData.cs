@@ -307,8 +307,9 @@ namespace OblaTo.PlayEditor.Football.Data
 					// Next we retreive the row in the database and we put it in a ADO.NET DataReader
 					string sqlCmd = "SELECT * FROM " + TableName + " WHERE " + Column.ID.ToString() + " = " + PlayID;
 					rdr = GenericDataMethods.ExecuteReader( connection, CommandType.Text, sqlCmd );
-					// Expects a play with PlayID to exist, and copies that single row.
-					rdr.Read();
+					// Copies the single row of the play with PlayID; with no such play the table
+					// stays empty.
+					if( !rdr.Read() ) return ds;
 
 					//The returned DataReader is added to the Data Row by one of the overloaded DataRow.Add methods 
 					object[] Values = new object[ rdr.FieldCount ];

@@ -439,8 +439,9 @@ namespace OblaTo.PlayEditor.Football.Data
                         "SELECT * FROM PlayPlayer WHERE " + FootballPlayPlayerData.Column.ID +
                         " = " + PlayPlayerID);
 
-                    // Advances to the first result row; only this one row is copied.
-                    reader.Read();
+                    // Advances to the first result row; only this one row is copied, and with no
+                    // row the table stays empty.
+                    if (!reader.Read()) return dsPlayPlayer;
 
                     // The array gets one slot per returned column. Rows.Add places the values by
                     // position, so the reader's column order must match the schema table's; both

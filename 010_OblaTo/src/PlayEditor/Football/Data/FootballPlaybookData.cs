@@ -299,7 +299,8 @@ namespace OblaTo.PlayEditor.Football.Data
 					reader = GenericDataMethods.ExecuteReader(connection, 
 									CommandType.Text, commandString);
 
-					reader.Read();
+					// With no such playbook the table stays empty.
+					if(!reader.Read()) return(resultsDS);
 				
 					object [] fieldValues = new object[reader.FieldCount];
 					reader.GetValues(fieldValues);

@@ -195,6 +195,9 @@ namespace OblaTo.PlayEditor.Football.Data
                 // Need to enumerate the rows...
                 foreach (DataRow row in PlaybookPlayDataSet.Tables[0].Rows)
                 {
+                    // The link belongs to the playbook it is saved for
+                    row[FootballPlaybookPlayData.Column.Playbook_ID.ToString()] = PlaybookID;
+
                     // Get the ID of the play
                     int playID = (int)row[FootballPlaybookPlayData.Column.Play_ID.ToString()];
 
@@ -327,9 +330,9 @@ namespace OblaTo.PlayEditor.Football.Data
 
                     // Read docs on ADO.NET class libraries...
                     // As a rule, Read() MUST be called to "spin up" the IDataReader BEFORE initiating
-                    // enumerations/reads...
+                    // enumerations/reads... With no such link the table stays empty.
 
-                    dr.Read();
+                    if (!dr.Read()) return ds;
 
                     // FieldCount sizes the array to the query's columns, GetValues fills it in
                     // column order, and Rows.Add(object[]) maps each value to the table column at
@@ -489,7 +492,7 @@ namespace OblaTo.PlayEditor.Football.Data
             }
             catch (Exception exc)
             {
-                throw new FailedToReadPlaybookPlaysException(this.ToString(), 1000, exc);
+                throw new FailedToDeletePlaybookPlayException(this.ToString(), 1000, exc);
             }
         }
 
@@ -569,11 +572,11 @@ namespace OblaTo.PlayEditor.Football.Data
 
                 // Playbook_ID
                 commandParameters[0].SourceColumn = FootballPlaybookPlayData.Column.Playbook_ID.ToString();
-                commandParameters[0].DbType = DbType.StringFixedLength;
+                commandParameters[0].DbType = DbType.Int32;
 
                 // Play_ID
                 commandParameters[1].SourceColumn = FootballPlaybookPlayData.Column.Play_ID.ToString();
-                commandParameters[1].DbType = DbType.StringFixedLength;
+                commandParameters[1].DbType = DbType.Int32;
 
                 // Send our valid command params array back...          
                 return commandParameters;
@@ -681,12 +684,12 @@ namespace OblaTo.PlayEditor.Football.Data
 
                 // Playbook_ID
                 commandParameters[0].SourceColumn = FootballPlaybookPlayData.Column.Playbook_ID.ToString();
-                commandParameters[0].DbType = DbType.StringFixedLength;
+                commandParameters[0].DbType = DbType.Int32;
                 commandParameters[0].Direction = ParameterDirection.Input;
 
                 // Play_ID
                 commandParameters[1].SourceColumn = FootballPlaybookPlayData.Column.Play_ID.ToString();
-                commandParameters[1].DbType = DbType.StringFixedLength;
+                commandParameters[1].DbType = DbType.Int32;
                 commandParameters[1].Direction = ParameterDirection.Input;
 
                 // ID

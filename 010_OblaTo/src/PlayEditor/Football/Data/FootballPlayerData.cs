@@ -211,7 +211,8 @@ namespace OblaTo.PlayEditor.Football.Data
 						CommandType.Text,
 						CommandText
 					);
-					dr.Read();
+					// With no such player the table stays empty.
+					if (!dr.Read()) return ds;
 					// Values are copied in the reader's field order, which lines up with the
 					// schema table's columns because both come from SELECT * on Player.
 					object[] item_array = new object[dr.FieldCount];

@@ -255,8 +255,9 @@ namespace OblaTo.PlayEditor.Football.Data
                                         Column.ID.ToString() + " = " + RouteID;
 
                     reader = GenericDataMethods.ExecuteReader( Connection, CommandType.Text, commandString );
-                    // Only the first row the reader yields is copied into the table.
-                    reader.Read();
+                    // Only the first row the reader yields is copied into the table; with none, the
+                    // table stays empty.
+                    if( !reader.Read() ) return ds;
 
                     // FieldCount sizes the array so that GetValues fills one slot per column in
                     // select order, and Rows.Add assigns the values in that order.

@@ -107,9 +107,10 @@ namespace OblaTo.PlayEditor.Football.Data
     }
 
     /// <summary>
-    /// Saves the Route Points for a particular Route. If the route has no points stored yet,
-    /// all given points are inserted; otherwise the coordinates of the stored points are 
-    /// updated in order from the given points. 
+    /// Saves the Route Points for a particular Route. If the number of points stored for the
+    /// route differs from the given ones, the stored points are deleted and all given points are
+    /// inserted; otherwise the coordinates of the stored points are updated in order from the
+    /// given points. 
     /// Throws exceptions if the provided dataset is null, or has a record count that is less than zero
     /// </summary>
     /// <param name="RouteID"></param>
@@ -138,9 +139,10 @@ namespace OblaTo.PlayEditor.Football.Data
         // wrapped like any other save failure.
         DataSet CurrentDBRoutePoints = ReadRoutePoints( RouteID );
 
-        // if no route points exist, then create them 
-        if ( CurrentDBRoutePoints.Tables[0].Rows.Count < 1 )
+        // if the number of stored points differs from the given ones, replace them all
+        if ( CurrentDBRoutePoints.Tables[0].Rows.Count != RoutePointsDataSet.Tables[0].Rows.Count )
         {
+          DeleteRoutePointsByRouteID( RouteID );
           while ( SaveRoutePointEnumerator.MoveNext() )
           {
             DataRow CurrentDataRow = ( DataRow )SaveRoutePointEnumerator.Current; 
@@ -153,15 +155,13 @@ namespace OblaTo.PlayEditor.Football.Data
             InsertRoutePoints( CurrentDataRow ); 
           }
         }
-        // route points already exist, so perform update to the DB 
+        // as many route points already exist, so perform update to the DB 
         else
         {
           // Stored rows keep their own ID and Route_ID; only their coordinates are replaced below.
           IEnumerator DBRoutePointEnumerator = CurrentDBRoutePoints.Tables[0].Rows.GetEnumerator();
           
-          // Pairs given and stored rows by position and stops at the shorter list. With 5 given
-          // and 3 stored, 3 updates run and the last 2 given points are not written. With 3 given
-          // and 5 stored, the last 2 stored points keep their old coordinates.
+          // Pairs given and stored rows by position; both lists are the same length here.
           while ( SaveRoutePointEnumerator.MoveNext() && DBRoutePointEnumerator.MoveNext() ) 
           {
             DataRow CurrentDBRoutePoint = ( DataRow )DBRoutePointEnumerator.Current;
@@ -243,8 +243,8 @@ namespace OblaTo.PlayEditor.Football.Data
                              + " = " + RoutePointsID;
           // open the reader
           DataReader = GenericDataMethods.ExecuteReader(connection, CommandType.Text, CommandText);
-          // get the first record
-          DataReader.Read();
+          // get the first record; with none, the table stays empty
+          if ( !DataReader.Read() ) return ds;
 
           // Rows.Add fills columns by position, so the reader's fields must come in the schema
           // table's column order. Both queries use SELECT * on the same table.
