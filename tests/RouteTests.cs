@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Reflection;
@@ -58,6 +59,38 @@ namespace OblaTo.PlayEditor.Football.Tests
 			Assert.IsType<FailedToCreateRouteException>(error.InnerException);
 			Assert.IsType<ControlToPaintNotKnownException>(error.InnerException.InnerException);
 			Assert.False(Diagram.ADiagramIsBeingDrawn);
+		}
+
+		[Fact]
+		public void ADiagramDrawnWhilePaintedStopsShowingWhenPaintingStops()
+		{
+			var field = new PictureBox { Size = new Size(400, 300), BackColor = Color.White };
+			var form = new Form { ClientSize = field.Size };
+			form.Controls.Add(field);
+			form.Show();
+			var diagram = new Diagram(field);
+			diagram.Points = new ArrayList { new Point(50, 100), new Point(300, 100) };
+
+			diagram.StartPainting();
+			diagram.StartDrawing();
+			diagram.StopDrawing();
+			diagram.StopPainting();
+
+			Assert.Equal(Color.White.ToArgb(), Drawn(field).GetPixel(200, 100).ToArgb());
+			form.Dispose();
+		}
+
+		[Fact]
+		public void ADiagramWithoutAHostTakesItsPointsAndPen()
+		{
+			var diagram = new Diagram();
+			var pen = new Pen(Color.DarkRed, 3);
+
+			diagram.Points = new ArrayList { new Point(1, 1) };
+			diagram.DrawingPen = pen;
+
+			Assert.Single(diagram.Points);
+			Assert.Same(pen, diagram.DrawingPen);
 		}
 
 		private static Bitmap Drawn(Control field)

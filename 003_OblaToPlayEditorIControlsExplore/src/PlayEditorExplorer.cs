@@ -504,13 +504,14 @@ namespace OblaTo.PlayEditor.IControls.ExplorerControl
 
 		/// <summary>
 		/// When disposing, releases the designer components container. base.Dispose runs in
-		/// finally, so the control is disposed even if that release throws.
+		/// finally, so the control is disposed even if that release throws. A second call does
+		/// nothing.
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
 			if (this.IsDisposed)
 			{
-				throw new OblaToObjectDisposedException(this.ToString(), 1008);
+				return;
 			}
 			try
 			{
@@ -548,7 +549,7 @@ namespace OblaTo.PlayEditor.IControls.ExplorerControl
 			{
 				throw new OblaToObjectDisposedException(this.ToString(), 1047);
 			}
-			if (this.TopNode.IsSelected)
+			if (this.Nodes[RootNode].IsSelected)
 			{
 				e.CancelEdit = true;
 			}
@@ -631,7 +632,7 @@ namespace OblaTo.PlayEditor.IControls.ExplorerControl
 						playbooksNode.Nodes.Clear();
 						this.LoadPlaybookNodes();
 					}
-					else if (this.TopNode == this.SelectedNode)
+					else if (this.Nodes[RootNode] == this.SelectedNode)
 					{
 						TreeNode playersNode = FindNodeByText(this.Nodes[RootNode], RootChildrenNodeTypes.Players.ToString());
 						playersNode.Nodes.Clear();

@@ -192,7 +192,7 @@ namespace OblaTo.PlayEditor.IControls.PreviewControl
 			#endregion
 
 			#region Make "Preview Picture" Based On Node Type
-			if(pe.TopNode.IsSelected)
+			if(pe.Nodes[PlayEditorExplorer.RootNode].IsSelected)
 			{
 				// The icon is opened by a relative file name, so it resolves against the process
 				// working directory and throws if the file cannot be opened.
@@ -201,6 +201,8 @@ namespace OblaTo.PlayEditor.IControls.PreviewControl
 				// Scales to half the previewer's size; for example, a 200x150 previewer gets a
 				// 100x75 thumbnail.
 				base.Load(newPlaybookPic.GetThumbnailImage(base.Width / 2, base.Height / 2, null, new IntPtr()));
+				newPlaybookPic.Dispose();
+				newPlaybookIcon.Dispose();
 			}
 			else if(pe.IsPlaySubNodeSelected)
 			{
@@ -228,6 +230,7 @@ namespace OblaTo.PlayEditor.IControls.PreviewControl
 					// without keeping the play's aspect ratio.
 					base.Load(newBitmap.GetThumbnailImage(base.Width, base.Height, null, new IntPtr()));
 					newGraphics.Dispose();
+					newBitmap.Dispose();
 					return;
 				}
 				#endregion
@@ -303,11 +306,10 @@ namespace OblaTo.PlayEditor.IControls.PreviewControl
 		{
 			#region Check Dispose
 			//if this object has been disposed
-			//throw an OblaToObjectDisposedException containing error code 1005
-			//"This object (PlayEditorPreviewer) has been disposed!!"
+			//a second call does nothing
 			if(this.IsDisposed)
 			{
-				throw new OblaToObjectDisposedException(this.ToString(), 1005);
+				return;
 			}
 			#endregion
 

@@ -380,14 +380,11 @@ namespace OblaTo.IControls.ExplorerControl
 		/// Cleans Up Resources
 		/// </summary>
 		/// <param name="disposing">True if shutting down</param>
-		/// <exception cref="OblaTo.ExceptionHandling.OblaToObjectDisposedException"></exception>
 		protected override void Dispose(bool disposing)
 		{
-			// A second Dispose call on this control throws rather than returning quietly.
+			// A second Dispose call on this control returns quietly.
 			if (IsDisposed)
-				throw new OblaToObjectDisposedException(
-					ToString(),
-					1003);
+				return;
 
 			try
 			{

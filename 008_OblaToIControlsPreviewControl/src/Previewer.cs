@@ -35,6 +35,7 @@ namespace OblaTo.IControls.PreviewControl
             if (filePath == null) throw new OblaToArgumentNullException("filePath", 1001);
 
             InitializeComponent();
+            InitializeNonDesignerComponents();
             Load(filePath);
         }
 
@@ -52,8 +53,12 @@ namespace OblaTo.IControls.PreviewControl
                 source = Image.FromFile(fi.FullName);
                 // The thumbnail is sized to the control's current Width and Height, so aspect
                 // ratio is not kept. For example, a 400×300 file in a 100×100 control becomes
-                // 100×100. The null callback and IntPtr.Zero are the values this API requires.
+                // 100×100. The null callback and IntPtr.Zero are the values this API requires. The
+                // image it replaces is released.
+                System.Drawing.Image previous = this.Image;
                 this.Image = source.GetThumbnailImage(this.Width, this.Height, null, System.IntPtr.Zero);
+                if (previous != null)
+                    previous.Dispose();
             }
             catch (Exception ex)
             {
@@ -76,8 +81,11 @@ namespace OblaTo.IControls.PreviewControl
             if (image == null) throw new OblaToArgumentNullException("image", 1006);
 
             // Cloning gives the control its own copy, so the caller can dispose its image without
-            // affecting the display.
+            // affecting the display. The image it replaces is released.
+            System.Drawing.Image previous = this.Image;
             this.Image = (System.Drawing.Image)image.Clone();
+            if (previous != null)
+                previous.Dispose();
         }
 
         public void RefreshImage()
@@ -90,7 +98,7 @@ namespace OblaTo.IControls.PreviewControl
 
         protected override void Dispose(bool disposing)
         {
-            if (IsDisposed) throw new ObjectDisposedException(ToString());
+            if (IsDisposed) return;
 
             try
             {

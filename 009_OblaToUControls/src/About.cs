@@ -32,11 +32,10 @@ namespace OblaTo.UControls
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
-			// A second Dispose call throws instead of returning quietly, so whoever owns this
-			// control must dispose it exactly once.
+			// A second Dispose call returns quietly.
 			if (this.IsDisposed)
 			{
-				throw new ExceptionHandling.OblaToObjectDisposedException(this.ToString(),1000);
+				return;
 			}
 
 			try

@@ -128,9 +128,10 @@ namespace OblaTo.UControls
 				}
 
 				// Entries must be Point values, because DrawPoints builds its array from the
-				// runtime type of the first entry.
+				// runtime type of the first entry. A diagram with no host yet only stores them.
 				points = value;
-				controlToPaint.Invalidate();
+				if(controlToPaint != null)
+					controlToPaint.Invalidate();
 			}
 		}
 
@@ -153,9 +154,10 @@ namespace OblaTo.UControls
 				}
 
 				// Only the reference is stored, so later changes to the pen's colour or width show
-				// on the next repaint.
+				// on the next repaint. A diagram with no host yet only stores it.
 				drawingPen = value;
-				controlToPaint.Invalidate();
+				if(controlToPaint != null)
+					controlToPaint.Invalidate();
 			}
 		}
 
@@ -216,10 +218,12 @@ namespace OblaTo.UControls
 				{
 					controlToPaint.MouseDown += new MouseEventHandler(this.AddPoint);
 					controlToPaint.MouseMove += new MouseEventHandler(this.AddTargetPoint);
-					controlToPaint.Paint += new PaintEventHandler(this.DrawPoints);
+					// DrawPoints is attached only if painting has not already attached it.
+					if(!painting)
+						controlToPaint.Paint += new PaintEventHandler(this.DrawPoints);
 
 					IsDrawing = true;
-					// DrawPoints was just attached to Paint, so setting painting here stops a
+					// DrawPoints is now attached to Paint, so setting painting here stops a
 					// later StartPainting from attaching it a second time.
 					painting = true;
 				}
@@ -409,8 +413,10 @@ namespace OblaTo.UControls
 				// Get our Points ArrayList into an array we can easily use
 				System.Drawing.Point[] pointsArray = (Point[])this.Points.ToArray(this.points[0].GetType());
 
-				// Get a Graphics object and draw our points
-				Graphics.FromImage(image).DrawLines(this.drawingPen, pointsArray);
+				// Get a Graphics object and draw our points, then release it
+				Graphics graphics = Graphics.FromImage(image);
+				graphics.DrawLines(this.drawingPen, pointsArray);
+				graphics.Dispose();
 			}
 			catch(Exception aE)
 			{
@@ -457,10 +463,10 @@ namespace OblaTo.UControls
 		#region Dispose
 		protected override void Dispose( bool disposing )
 		{
-			// Calling Dispose on an already disposed diagram throws rather than returning.
+			// Calling Dispose on an already disposed diagram returns quietly.
 			if (this.IsDisposed)
 			{
-				throw new ExceptionHandling.OblaToObjectDisposedException(this.ToString(),1013);
+				return;
 			}
 
 			try

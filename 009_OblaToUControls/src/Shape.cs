@@ -488,7 +488,7 @@ namespace OblaTo.UControls
 		protected override void Dispose(Boolean disposing)
 		{
 			if (IsDisposed)
-				throw new OblaToObjectDisposedException(ToString(), 1003);
+				return;
 
 			try
 			{
@@ -500,9 +500,12 @@ namespace OblaTo.UControls
 					}
 					Font.Dispose();
 					textBrush.Dispose();
+					backBrush.Dispose();
 					borderPen.Dispose();
+					borderTimer.Dispose();
 
-					bitmapImage.Dispose();
+					if (bitmapImage != null)
+						bitmapImage.Dispose();
 				}
 			}
 			finally
@@ -665,8 +668,9 @@ namespace OblaTo.UControls
 				throw new OblaToObjectDisposedException(ToString(), 1005);
 			base.OnPaint(e);
 			// The bitmap always starts at the client origin; the Region set from the path clips it
-			// to the shape.
-			e.Graphics.DrawImage(bitmapImage, 0, 0);
+			// to the shape. A shape whose bitmap was set to null paints nothing.
+			if (bitmapImage != null)
+				e.Graphics.DrawImage(bitmapImage, 0, 0);
 		}
 
 		/// <summary>
@@ -690,6 +694,9 @@ namespace OblaTo.UControls
 		{
 			try
 			{
+				// The path it replaces is released; the Region keeps its own copy.
+				if (path != null)
+					path.Dispose();
 				path = new GraphicsPath();
 
 				switch (shape)
@@ -798,16 +805,17 @@ namespace OblaTo.UControls
 
 			try
 			{
-				if (bitmapImage != null)
-				{
-					// The previous bitmap is released before its replacement is created, so
-					// repeated redraws such as blink ticks do not pile up images.
-					bitmapImage.Dispose();
-				}
-
 				// Initializes the Bitmap.  Gets the Graphics of the Bitmap in order to
 				// draw to the bitmap.
+				Bitmap previousBitmap = bitmapImage;
 				bitmapImage = new Bitmap(Width, Height);
+				if (previousBitmap != null)
+				{
+					// The previous bitmap is released once its replacement exists, so repeated
+					// redraws such as blink ticks do not pile up images, and a size that cannot
+					// take a bitmap leaves the previous one in place.
+					previousBitmap.Dispose();
+				}
 				Graphics myGraphics = Graphics.FromImage(bitmapImage);
 
 				// Create the gradient brush, if a gradient brush is needed, and Fill in the background.
