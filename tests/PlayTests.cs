@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using OblaTo.PlayEditor.Football.Logic;
+using OblaTo.PlayEditor.IControls.ExplorerControl;
 using Xunit;
 
 namespace OblaTo.PlayEditor.Football.Tests
@@ -72,6 +73,54 @@ namespace OblaTo.PlayEditor.Football.Tests
 				Assert.Equal(2, ((FootballPlayer)copy.FootballPlayers.Values.Cast<object>().Single()).Route.Graphic.Points.Count);
 				Assert.Empty(((FootballPlayer)formation.FootballPlayers.Values.Cast<object>().Single()).Route.Graphic.Points);
 			}
+		}
+
+		[Fact]
+		public void RenamingOrDeletingAPlayerKeepsTheOpenPlayUpToDateOnTheField()
+		{
+			FreshDatabase.Open();
+			var receiver = DataTests.SavedPlayer("Receiver");
+			var tackle = DataTests.SavedPlayer("Tackle");
+			var play = DataTests.SavedPlayWithRoute(receiver);
+			using (var form = Editor.Open())
+			{
+				form.LoadCurrentPlay(play.ID);
+				form.LoadCurrentPlayer(receiver.ID);
+				ExplorerTests.Rename(Editor.Get<PlayEditorExplorer>(form, "peeExplorer"), "Wideout");
+				var placed = (FootballPlayer)Editor.Get<FootballPlay>(form, "currentPlay").FootballPlayers[receiver.ID];
+				Assert.Equal("Wideout", placed.TreeNode.Text);
+
+				form.LoadCurrentPlayer(tackle.ID);
+				Editor.Answer(DialogResult.Yes, () => Editor.Call(Editor.Get<Button>(form, "btnPlayerDelete"), "OnClick", EventArgs.Empty));
+
+				Assert.Contains(placed.Shape, Editor.Get<PictureBox>(form, "picPlay").Controls.Cast<Control>());
+			}
+		}
+
+		[Fact]
+		public void CopyPlayTakesAPlacedPlayerThatHasNoRoute()
+		{
+			FreshDatabase.Open();
+			var template = DataTests.SavedPlayer("Receiver");
+			var field = new PictureBox { Size = new Size(400, 300) };
+			new Form().Controls.Add(field);
+			var play = new FootballPlay(field);
+			play.TreeNode.Text = "Dive";
+			play.BackGroundImageFileName = "Whiteboard.bmp";
+			var placed = new FootballPlayer(false, new Point(100, 200), template.TypeOfShape, template.GradientColor1,
+				Color.White, Color.Black, template.Text, true, true, 500, ContentAlignment.TopCenter);
+			placed.TreeNode = template.TreeNode;
+			field.Controls.Add(placed.Shape);
+			play.AddPlayer(placed);
+			play.Save();
+
+			FootballPlay copy = null;
+			play.CreateCopy(ref copy, true);
+
+			var read = new FootballPlay();
+			read.Read(copy.ID);
+			Assert.NotEqual(play.ID, copy.ID);
+			Assert.Null(((FootballPlayer)read.FootballPlayers.Values.Cast<object>().Single()).Route);
 		}
 
 		[Fact]

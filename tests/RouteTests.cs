@@ -62,6 +62,21 @@ namespace OblaTo.PlayEditor.Football.Tests
 		}
 
 		[Fact]
+		public void APlacedPlayerWithoutARouteIgnoresADoubleClick()
+		{
+			var field = new PictureBox { Size = new Size(400, 300) };
+			new Form().Controls.Add(field);
+			var player = new FootballPlayer(false, new Point(100, 200), Shape.ShapeType.Ellipse, Color.DarkBlue,
+				Color.White, Color.Black, "WR", true, true, 500, ContentAlignment.TopCenter);
+			field.Controls.Add(player.Shape);
+
+			Raise(player.Shape, "OnDoubleClick", System.EventArgs.Empty);
+
+			Assert.False(Diagram.ADiagramIsBeingDrawn);
+			Assert.Null(player.Route);
+		}
+
+		[Fact]
 		public void ADiagramDrawnWhilePaintedStopsShowingWhenPaintingStops()
 		{
 			var field = new PictureBox { Size = new Size(400, 300), BackColor = Color.White };

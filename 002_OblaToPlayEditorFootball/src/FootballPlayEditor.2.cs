@@ -691,11 +691,9 @@ namespace OblaTo.PlayEditor.Football
                 // The play is loaded into the editor before the question is asked, so it stays
                 // loaded even if the answer is No.
                 LoadCurrentPlay((int)((Control)currentlySelectedPlaybookPlay).Tag);
-                // FootballPlays is keyed by the play's tree node text, so the lookup and removal
-                // below use the play's name, not its ID.
-                OblaTo.PlayEditor.Football.Logic.FootballPlay p = (OblaTo.PlayEditor.Football.Logic.FootballPlay)currentPlaybook.FootballPlays[currentPlay.TreeNode.Text];
-
-                DialogResult dr = OblaTo.PlayEditor.Logic.Messaging.GeneralQuestion("Remove Play From Playbook?", "Are you sure you want to remove play: " + p.TreeNode.Text + "?");
+                // FootballPlays is keyed by the play's tree node text, so the removal below uses
+                // the play's name, not its ID.
+                DialogResult dr = OblaTo.PlayEditor.Logic.Messaging.GeneralQuestion("Remove Play From Playbook?", "Are you sure you want to remove play: " + currentPlay.TreeNode.Text + "?");
                 if (dr == DialogResult.Yes)
                 {
                     // The key is checked first, so a play that is no longer in the list is just

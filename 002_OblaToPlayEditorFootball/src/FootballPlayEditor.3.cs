@@ -35,9 +35,9 @@ namespace OblaTo.PlayEditor.Football
 			{
 				// A play may appear in a playbook only once; on a duplicate the user is told and
 				// the playbook stays unchanged.
-				if (!currentPlaybook.PlayCanBeAddedToPlaybook(currentPlay))
+				if (!currentPlaybook.PlayCanBeAddedToPlaybook(fplay))
 				{
-					Messaging.GeneralInformation("Attempt To Enter Duplicate Play", currentPlay.TreeNode.Text + " can only be added to this playbook once.");
+					Messaging.GeneralInformation("Attempt To Enter Duplicate Play", fplay.TreeNode.Text + " can only be added to this playbook once.");
 					return;
 				}
 
@@ -261,7 +261,7 @@ namespace OblaTo.PlayEditor.Football
 				this.gbxRoute.Enabled = false;
 				this.prvPreviewer.UpdateImageBasedOnCurrentNode(peeExplorer, null);
 
-				ctxtPlayMenuItemDeleteRoute.Click -= new System.EventHandler(this.ctxtPlayMenuItemDeletePlayer_Click);
+				ctxtPlayMenuItemDeletePlayer.Click -= new System.EventHandler(this.ctxtPlayMenuItemDeletePlayer_Click);
 				if (ctxtPlayMenuItemDeletePlayer.Parent == ctxtPlayMenu) ctxtPlayMenu.MenuItems.Remove(ctxtPlayMenuItemDeletePlayer);
 
 			}
@@ -281,7 +281,7 @@ namespace OblaTo.PlayEditor.Football
 			{
 				// FootballPlayers is a dictionary, so each player is read from the entry's Value.
 				FootballPlayer plr = (FootballPlayer)plrEnum.Value;
-				if (plr.Route.Graphic.Points.Count > 0)
+				if (plr.Route != null && plr.Route.Graphic.Points.Count > 0)
 				{
 					replicate = true;
 					break;
@@ -315,11 +315,14 @@ namespace OblaTo.PlayEditor.Football
         /// <summary>
         /// Renders the play at the field's current size onto a background bitmap. Bitmap(Type,
         /// string) loads that bitmap as a manifest resource named from the play's
-        /// BackGroundImageFileName, and the finished image is put on the clipboard.
+        /// BackGroundImageFileName, and the finished image is put on the clipboard. The background
+        /// bitmap is released once it is drawn.
         /// </summary>
         private void ctxtPlayMenuItemCopyToClipboard_Click(Object sender, EventArgs e)
 		{
-			Image image = ((FootballPlay)currentPlay).DrawStatic(this.picPlay.Width, this.picPlay.Height, new Bitmap(GetType(), ((FootballPlay)currentPlay).BackGroundImageFileName));
+			Bitmap background = new Bitmap(GetType(), ((FootballPlay)currentPlay).BackGroundImageFileName);
+			Image image = ((FootballPlay)currentPlay).DrawStatic(this.picPlay.Width, this.picPlay.Height, background);
+			background.Dispose();
 			Clipboard.SetDataObject(image);
 		}
 

@@ -137,8 +137,11 @@ namespace OblaTo.PlayEditor.Football
 				currentPlay.BackGroundImageFileName = cmbxFieldImage.SelectedValue.ToString();
 			}
 			// Bitmap(Type, string) loads a manifest resource from the form's assembly. The combo
-			// value must name such a resource, or the constructor throws.
+			// value must name such a resource, or the constructor throws. The replaced field image
+			// is released.
+			Image previousImage = picPlay.Image;
 			picPlay.Image = new Bitmap(GetType(), cmbxFieldImage.SelectedValue.ToString());
+			previousImage.Dispose();
 			if (currentPlay != null && !currentPlay.IsDisposed)
 			{
 				currentPlay.DrawDynamic(this.picPlay);
@@ -492,8 +495,8 @@ namespace OblaTo.PlayEditor.Football
 							if (currentPlay.FootballPlayers.Contains(currentPlayer.ID))
 							{
 								currentPlay.FootballPlayers.Remove(currentPlayer.ID);
-								currentPlay.DrawDynamic(picPlay);
 							}
+							currentPlay.DrawDynamic(picPlay);
 						}
 						currentPlayer.Delete();
 

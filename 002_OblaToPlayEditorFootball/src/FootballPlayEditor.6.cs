@@ -139,6 +139,10 @@ namespace OblaTo.PlayEditor.Football
 			format.Alignment = StringAlignment.Center; 
 			ev.Graphics.DrawString(currentPlay.TreeNode.Text, printFontPlayName, brushColor, rectPlayName, format);
 			ev.Graphics.DrawImage(imgTemp, ptDestArray, srcRect, unit); 
+			imgTemp.Dispose();
+			printFontPlayName.Dispose();
+			brushColor.Dispose();
+			format.Dispose();
 		}
 
 		/// <summary>
@@ -230,6 +234,8 @@ namespace OblaTo.PlayEditor.Football
 
 				imgPlay = play.DrawStatic(454, 1020, imgBkg);
 				ev.Graphics.DrawImage(imgPlay, ptDestArray, srcRect, unit); 
+				imgPlay.Dispose();
+				imgBkg.Dispose();
 
 				ctr++;
 				// After every third cell the x values return to the first column and the y values

@@ -165,13 +165,13 @@ namespace OblaTo.PlayEditor.Football.Logic
                     false, false, 500, footballPlayer.RouteAlignment);
                 copyPlayer.Shape.SetGraphicsPath(0);
                 copyPlayer.TreeNode = footballPlayer.TreeNode;
-                // Every source player must have a route here, because its colour and types are
-                // read with no null check.
-                copyPlayer.Route = new FootballRoute(true, PicPlay, footballPlayer.Route.Color, 
-                    footballPlayer.Route.LineType, footballPlayer.Route.EndType);
+                // A source player without a route gets a copy without one.
+                if (footballPlayer.Route != null)
+                    copyPlayer.Route = new FootballRoute(true, PicPlay, footballPlayer.Route.Color, 
+                        footballPlayer.Route.LineType, footballPlayer.Route.EndType);
                 // Without includeRoutes the new route keeps the original's style but gets none of
                 // its points.
-                if (includeRoutes)
+                if (includeRoutes && footballPlayer.Route != null)
                     copyPlayer.Route.Graphic.Points = footballPlayer.Route.Graphic.Points;
                 copyPlay.AddPlayer(copyPlayer);
             }
@@ -478,8 +478,10 @@ namespace OblaTo.PlayEditor.Football.Logic
             DrawStatic(graphic);
             graphic.Dispose();
 
-            // return resulting image
-            return image.GetThumbnailImage(targetWidth, targetHeight, null, IntPtr.Zero);
+            // return resulting image; the full-size one is released
+            var thumbnail = image.GetThumbnailImage(targetWidth, targetHeight, null, IntPtr.Zero);
+            image.Dispose();
+            return thumbnail;
         }
 
 
@@ -568,6 +570,8 @@ namespace OblaTo.PlayEditor.Football.Logic
 
             // draw text
             graphicObject.DrawString(player.TreeNode.Text, font, brush, left, playerTop);
+            font.Dispose();
+            brush.Dispose();
         }
 
 
@@ -624,9 +628,14 @@ namespace OblaTo.PlayEditor.Football.Logic
                 Height = (int) playDataRow[FootballPlayData.Column.Height.ToString()];
                 // Bitmap(Type, string) loads a manifest resource, so the stored file name is used
                 // as a resource name in the assembly of the form hosting PicPlay. That form must
-                // exist.
+                // exist. The field image it replaces is released.
                 if (PicPlay != null)
+                {
+                    var previousImage = PicPlay.Image;
                     PicPlay.Image = new Bitmap(PicPlay.FindForm().GetType(), BackGroundImageFileName);
+                    if (previousImage != null)
+                        previousImage.Dispose();
+                }
                 LastEdited = (DateTime) playDataRow[FootballPlayData.Column.LastEdited.ToString()];
             }
             catch (Exception ex)

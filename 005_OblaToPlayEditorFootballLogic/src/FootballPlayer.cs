@@ -581,8 +581,8 @@ namespace OblaTo.PlayEditor.Football.Logic
 
         /// <summary>
         /// Starts a route on double-click, but only when no diagram is being drawn and this
-        /// player's route graphic has no points yet, so an existing route is never restarted. It
-        /// reads Route.Graphic directly, so a route must already be attached.
+        /// player's route graphic has no points yet, so an existing route is never restarted. A
+        /// player with no route attached ignores the double-click.
         /// </summary>
         private void MouseDoubleClick(object sender, EventArgs e)
         {
@@ -596,7 +596,7 @@ namespace OblaTo.PlayEditor.Football.Logic
             //player to draw a line concurrently with another player being
             //used by the user to draw a line. Also, if there is an existing route
             //then we should not draw anything either.
-            if(Diagram.ADiagramIsBeingDrawn == false && this.Route.Graphic.Points.Count == 0)
+            if(Diagram.ADiagramIsBeingDrawn == false && this.Route != null && this.Route.Graphic.Points.Count == 0)
             {
                 //Trigger so we can have some visual representation something
                 //is happening now with this.

@@ -148,6 +148,9 @@ namespace OblaTo.PlayEditor.Football.Logic
                     CustomLineCap cap = new CustomLineCap(path, null);
                     Graphic.DrawingPen.EndCap = System.Drawing.Drawing2D.LineCap.Custom;
                     Graphic.DrawingPen.CustomEndCap = cap;
+                    // The pen keeps its own copy of the cap, as the cap does of the path.
+                    cap.Dispose();
+                    path.Dispose();
                 }
                 else
                 {
@@ -155,6 +158,7 @@ namespace OblaTo.PlayEditor.Football.Logic
                     CustomLineCap ArrowCap = new AdjustableArrowCap(4, 7, false);
                     Graphic.DrawingPen.EndCap = System.Drawing.Drawing2D.LineCap.Custom;
                     Graphic.DrawingPen.CustomEndCap = ArrowCap;
+                    ArrowCap.Dispose();
                 }
             }
         }
