@@ -77,35 +77,25 @@ namespace OblaTo.PlayEditor.Football.Tests
 		}
 
 		[Fact]
-		public void ADiagramDrawnWhilePaintedStopsShowingWhenPaintingStops()
+		public void ADiagramMadeBeforeItsHostPaintsOnItUntilPaintingStops()
 		{
 			var field = new PictureBox { Size = new Size(400, 300), BackColor = Color.White };
 			var form = new Form { ClientSize = field.Size };
 			form.Controls.Add(field);
 			form.Show();
-			var diagram = new Diagram(field);
+			var diagram = new Diagram();
 			diagram.Points = new ArrayList { new Point(50, 100), new Point(300, 100) };
+			diagram.DrawingPen = new Pen(Color.DarkRed, 3);
+			diagram.ControlToPaint = field;
 
 			diagram.StartPainting();
 			diagram.StartDrawing();
+			Assert.Equal(Color.DarkRed.ToArgb(), Drawn(field).GetPixel(200, 100).ToArgb());
 			diagram.StopDrawing();
 			diagram.StopPainting();
 
 			Assert.Equal(Color.White.ToArgb(), Drawn(field).GetPixel(200, 100).ToArgb());
 			form.Dispose();
-		}
-
-		[Fact]
-		public void ADiagramWithoutAHostTakesItsPointsAndPen()
-		{
-			var diagram = new Diagram();
-			var pen = new Pen(Color.DarkRed, 3);
-
-			diagram.Points = new ArrayList { new Point(1, 1) };
-			diagram.DrawingPen = pen;
-
-			Assert.Single(diagram.Points);
-			Assert.Same(pen, diagram.DrawingPen);
 		}
 
 		private static Bitmap Drawn(Control field)
