@@ -17,6 +17,7 @@ using System.Windows.Forms;
 
 using OblaTo.IControls.ExplorerControl;
 using OblaTo.PlayEditor.Football.Logic;
+using OblaTo.PlayEditor.IControls.ExplorerControl;
 using OblaTo.PlayEditor.Logic;
 
 #endregion
@@ -603,7 +604,7 @@ namespace OblaTo.PlayEditor.Football
 	    /// </summary>
 	    public FootballPlayer LoadCurrentPlayer(int ID)
 	    {
-	        TreeNode playerFolderNode = peeExplorer.FindNodeByText(peeExplorer.Nodes[0], OblaTo.PlayEditor.IControls.ExplorerControl.PlayEditorExplorer.RootChildrenNodeTypes.Players.ToString());
+	        TreeNode playerFolderNode = peeExplorer.FindNodeByText(peeExplorer.Nodes[PlayEditorExplorer.RootNode], OblaTo.PlayEditor.IControls.ExplorerControl.PlayEditorExplorer.RootChildrenNodeTypes.Players.ToString());
 	        TreeNode getNodeByTag = peeExplorer.FindNodeByTag(playerFolderNode, ID);
 	        peeExplorer.SelectedNode = getNodeByTag;
 	        return LoadCurrentPlayer(ID, peeExplorer.SelectedNode);
@@ -652,7 +653,7 @@ namespace OblaTo.PlayEditor.Football
         
 		public FootballPlay LoadCurrentPlay(int ID)
 		{
-            TreeNode playFolderNode = peeExplorer.FindNodeByText(peeExplorer.Nodes[0], OblaTo.PlayEditor.IControls.ExplorerControl.PlayEditorExplorer.RootChildrenNodeTypes.Plays.ToString());
+            TreeNode playFolderNode = peeExplorer.FindNodeByText(peeExplorer.Nodes[PlayEditorExplorer.RootNode], OblaTo.PlayEditor.IControls.ExplorerControl.PlayEditorExplorer.RootChildrenNodeTypes.Plays.ToString());
             TreeNode getNodeByTag = peeExplorer.FindNodeByTag(playFolderNode, ID);
             peeExplorer.SelectedNode = getNodeByTag;
             return LoadCurrentPlay(ID, peeExplorer.SelectedNode);
@@ -698,7 +699,7 @@ namespace OblaTo.PlayEditor.Football
 
         public FootballPlaybook LoadCurrentPlaybook(int ID)
         {
-            TreeNode   playbookFolderNode = peeExplorer.FindNodeByText(peeExplorer.Nodes[0], OblaTo.PlayEditor.IControls.ExplorerControl.PlayEditorExplorer.RootChildrenNodeTypes.Playbooks.ToString());
+            TreeNode   playbookFolderNode = peeExplorer.FindNodeByText(peeExplorer.Nodes[PlayEditorExplorer.RootNode], OblaTo.PlayEditor.IControls.ExplorerControl.PlayEditorExplorer.RootChildrenNodeTypes.Playbooks.ToString());
             TreeNode getNodeByTag         = peeExplorer.FindNodeByTag(playbookFolderNode, ID);
             peeExplorer.SelectedNode      = getNodeByTag;
             return LoadCurrentPlaybook(ID, peeExplorer.SelectedNode);

@@ -16,6 +16,7 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Configuration;
 using OblaTo.UControls;
+using OblaTo.PlayEditor.IControls.ExplorerControl;
 
 namespace OblaTo.PlayEditor.Football
 {
@@ -34,7 +35,7 @@ namespace OblaTo.PlayEditor.Football
             // divider with nothing above it.
             mnuFileNewExitSeparator.Visible = false;
 
-            ((TreeView)peeExplorer).Sorted = true;
+            peeExplorer.Sorted = true;
 
             // Used later to delete a playbook-play entry when a play is removed from a playbook.
             // Its class gets the shared static Connection only in SetupDatabaseAccess, which runs
@@ -44,36 +45,36 @@ namespace OblaTo.PlayEditor.Football
             // Event Handling
             tbcEditor.SelectedIndexChanged += new EventHandler(tbcEditor_SelectedIndexChanged);
             chkbxDisplayNames.CheckedChanged += new EventHandler(chkbxDisplayNames_CheckedChanged);
-            ((TreeView)peeExplorer).BeforeCollapse += new TreeViewCancelEventHandler(peeExplorer_BeforeCollapse);
-            ((TreeView)peeExplorer).BeforeExpand += new TreeViewCancelEventHandler(peeExplorer_BeforeExpand);
-            ((TreeView)peeExplorer).AfterSelect += new TreeViewEventHandler(peeExplorer_AfterSelect);
-            ((TreeView)peeExplorer).BeforeSelect += new TreeViewCancelEventHandler(peeExplorer_BeforeSelect);
-            ((TreeView)peeExplorer).BeforeLabelEdit += new NodeLabelEditEventHandler(peeExplorer_BeforeLabelEdit);
-            ((TreeView)peeExplorer).AfterLabelEdit += new NodeLabelEditEventHandler(peeExplorer_AfterLabelEdit);
-            ((Control)peeExplorer).MouseUp += new MouseEventHandler(peeExplorer_MouseUp);
-            ((Control)peeExplorer).MouseMove += new MouseEventHandler(peeExplorer_MouseMove);
-            ((Control)peeExplorer).DoubleClick += new EventHandler(peeExplorer_DoubleClick);
+            peeExplorer.BeforeCollapse += new TreeViewCancelEventHandler(peeExplorer_BeforeCollapse);
+            peeExplorer.BeforeExpand += new TreeViewCancelEventHandler(peeExplorer_BeforeExpand);
+            peeExplorer.AfterSelect += new TreeViewEventHandler(peeExplorer_AfterSelect);
+            peeExplorer.BeforeSelect += new TreeViewCancelEventHandler(peeExplorer_BeforeSelect);
+            peeExplorer.BeforeLabelEdit += new NodeLabelEditEventHandler(peeExplorer_BeforeLabelEdit);
+            peeExplorer.AfterLabelEdit += new NodeLabelEditEventHandler(peeExplorer_AfterLabelEdit);
+            peeExplorer.MouseUp += new MouseEventHandler(peeExplorer_MouseUp);
+            peeExplorer.MouseMove += new MouseEventHandler(peeExplorer_MouseMove);
+            peeExplorer.DoubleClick += new EventHandler(peeExplorer_DoubleClick);
             // Explorer after select event is subscribed to in the following method call...
             prvPreviewer.SubscribeToPlayEditorExplorerAfterSelectEvent(peeExplorer);
             
-            ((Control)picPlay).DragDrop += new DragEventHandler(picPlay_DragDrop);
-            ((Control)picPlay).DragEnter += new DragEventHandler(picPlay_DragEnter);
+            picPlay.DragDrop += new DragEventHandler(picPlay_DragDrop);
+            picPlay.DragEnter += new DragEventHandler(picPlay_DragEnter);
             // SelectionChangeCommitted fires only when the user picks an entry, not when
             // DataSource or SelectedItem is set in code. Binding the list below therefore does not
             // run the handler.
             cmbxFieldImage.SelectionChangeCommitted += new EventHandler(cmbxFieldImage_SelectionChangeCommitted);
-            ((Control)picPlay).Layout += new LayoutEventHandler(picPlay_Layout);
-            ((Control)picPlay).MouseUp += new MouseEventHandler(picPlay_MouseUp);
-            ((Control)pnlPlaybook).Layout += new LayoutEventHandler(pnlPlaybook_Layout);
-            ((Control)pnlPlaybook).DragEnter += new DragEventHandler(pnlPlaybook_DragEnter);
-            ((Control)pnlPlaybook).DragDrop += new DragEventHandler(pnlPlaybook_DragDrop);
+            picPlay.Layout += new LayoutEventHandler(picPlay_Layout);
+            picPlay.MouseUp += new MouseEventHandler(picPlay_MouseUp);
+            pnlPlaybook.Layout += new LayoutEventHandler(pnlPlaybook_Layout);
+            pnlPlaybook.DragEnter += new DragEventHandler(pnlPlaybook_DragEnter);
+            pnlPlaybook.DragDrop += new DragEventHandler(pnlPlaybook_DragDrop);
 
-            ((Control)txtPositionName).Leave += new EventHandler(txtPositionName_Leave);
+            txtPositionName.Leave += new EventHandler(txtPositionName_Leave);
             // These are static events on the player class, so the form hears a change or route
             // start from any player instance, not just one it holds.
             OblaTo.PlayEditor.Football.Logic.FootballPlayer.FootballPlayerChangedEvent += new EventHandler(currentPlayer_FootballPlayerChangedEvent);
             OblaTo.PlayEditor.Football.Logic.FootballPlayer.FootballPlayerRouteStartedEvent += new EventHandler(FootballPlayer_FootballPlayerRouteStartedEvent);
-            ((Control)peeExplorer).Validating += new CancelEventHandler(peeExplorer_Validating);
+            peeExplorer.Validating += new CancelEventHandler(peeExplorer_Validating);
 
             // Default to showing display names
             this.chkbxDisplayNames.Checked = true;
@@ -107,24 +108,24 @@ namespace OblaTo.PlayEditor.Football
 
 
             // Set up formation controls.  Add Tags where necessary
-            ((Control)radPlayerImageRed).Tag = Color.DarkRed;
-            ((Control)radPlayerImageBlue).Tag = Color.DarkBlue;
-            ((Control)radPlayerImageYellow).Tag = Color.Khaki;	// Instead of Yellow, which never prints
-            ((Control)radPlayerImageCircle).Tag = Shape.ShapeType.Ellipse;
-            ((Control)radPlayerImageSquare).Tag = Shape.ShapeType.Rectangle;
-            ((Control)radPlayerImageTriangle).Tag = Shape.ShapeType.Triangle;
+            radPlayerImageRed.Tag = Color.DarkRed;
+            radPlayerImageBlue.Tag = Color.DarkBlue;
+            radPlayerImageYellow.Tag = Color.Khaki;	// Instead of Yellow, which never prints
+            radPlayerImageCircle.Tag = Shape.ShapeType.Ellipse;
+            radPlayerImageSquare.Tag = Shape.ShapeType.Rectangle;
+            radPlayerImageTriangle.Tag = Shape.ShapeType.Triangle;
 
-            ((Control)radRouteImageStyleDashDot).Tag = DashStyle.DashDot;
-            ((Control)radRouteImageStyleSolid).Tag = DashStyle.Solid;
-            ((Control)radRouteImageColorBlack).Tag = Color.Black;
-            ((Control)radRouteImageColorBlue).Tag = Color.DarkBlue;
-            ((Control)radRouteImageColorRed).Tag = Color.DarkRed;
-            ((Control)radRouteImageColorYellow).Tag = Color.Khaki;
-            ((Control)radRouteImageAttachmentPointTop).Tag = ContentAlignment.TopCenter;
-            ((Control)radRouteImageAttachmentPointBottom).Tag = ContentAlignment.BottomCenter;
-            ((Control)radRouteImageEndTypeArrow).Tag = OblaTo.PlayEditor.Football.Logic.FootballRoute.EndStyle.Arrow;
-            ((Control)radRouteImageEndTypeT).Tag = OblaTo.PlayEditor.Football.Logic.FootballRoute.EndStyle.T;
-            ((Control)radRouteImageEndTypeNone).Tag = OblaTo.PlayEditor.Football.Logic.FootballRoute.EndStyle.None;
+            radRouteImageStyleDashDot.Tag = DashStyle.DashDot;
+            radRouteImageStyleSolid.Tag = DashStyle.Solid;
+            radRouteImageColorBlack.Tag = Color.Black;
+            radRouteImageColorBlue.Tag = Color.DarkBlue;
+            radRouteImageColorRed.Tag = Color.DarkRed;
+            radRouteImageColorYellow.Tag = Color.Khaki;
+            radRouteImageAttachmentPointTop.Tag = ContentAlignment.TopCenter;
+            radRouteImageAttachmentPointBottom.Tag = ContentAlignment.BottomCenter;
+            radRouteImageEndTypeArrow.Tag = OblaTo.PlayEditor.Football.Logic.FootballRoute.EndStyle.Arrow;
+            radRouteImageEndTypeT.Tag = OblaTo.PlayEditor.Football.Logic.FootballRoute.EndStyle.T;
+            radRouteImageEndTypeNone.Tag = OblaTo.PlayEditor.Football.Logic.FootballRoute.EndStyle.None;
 
 
             // The explorer menu items are only created here, not added to a menu. Index gives each
@@ -191,10 +192,10 @@ namespace OblaTo.PlayEditor.Football
             ctxtPlayMenuItemCopyToClipboard.Text = "Copy To Clipboard";
 
             // Set up drag-drop
-            ((Control)picFormation).AllowDrop = true;
-            ((Control)picPlay).AllowDrop = true;
-            ((Control)pnlPlaybook).AllowDrop = true;
-            ((Control)peeExplorer).AllowDrop = true;
+            picFormation.AllowDrop = true;
+            picPlay.AllowDrop = true;
+            pnlPlaybook.AllowDrop = true;
+            peeExplorer.AllowDrop = true;
 
 
             // Both flags start cleared, so the first expand, collapse and select events in the
@@ -205,28 +206,28 @@ namespace OblaTo.PlayEditor.Football
             SetupDatabaseAccess();
             peeExplorer.LoadAllNodes();
             // Go ahead and expand the tree
-            ((TreeView)peeExplorer).Nodes[0].Expand();
+            peeExplorer.Nodes[PlayEditorExplorer.RootNode].Expand();
 
 
             // The formation tab was set up in design view, but it is no longer needed,
             // so remove it at run time.
-            ((Control)tbpFormation).Parent.Controls.Remove(tbpFormation);
+            tbpFormation.Parent.Controls.Remove(tbpFormation);
 
             // set up storage height/widths
-            lastPicPlayWidth = ((Control)picPlay).Size.Width;
+            lastPicPlayWidth = picPlay.Size.Width;
             // Starting size of the play picture, kept as the baseline for later resizes, as with
             // the playbook panel below.
-            lastPicPlayHeight = ((Control)picPlay).Size.Height;
+            lastPicPlayHeight = picPlay.Size.Height;
 
             // Baseline for pnlPlaybook_Layout, which divides the new panel size by these stored
             // values to get the scale for each thumbnail and label.
-            lastPnlPlaybookWidth = ((Control)pnlPlaybook).Size.Width;
-            lastPnlPlaybookHeight = ((Control)pnlPlaybook).Size.Height;
+            lastPnlPlaybookWidth = pnlPlaybook.Size.Width;
+            lastPnlPlaybookHeight = pnlPlaybook.Size.Height;
 
             // Start on the play tab
             tbcEditor.SelectedTab = this.tbpPlay;
-            ((TreeView)peeExplorer).SelectedNode = ((TreeView)peeExplorer).Nodes[0];
-            ((Control)peeExplorer).Focus();
+            peeExplorer.SelectedNode = peeExplorer.Nodes[PlayEditorExplorer.RootNode];
+            peeExplorer.Focus();
         }
 
         /// <summary>
@@ -259,10 +260,10 @@ namespace OblaTo.PlayEditor.Football
             bool appIsRunning = false;
 
             // Get the executable (EXE) name without its extension.
-            string sUnderscore = System.Diagnostics.Process.GetCurrentProcess().MainModule.ModuleName;
+            string sModuleName = System.Diagnostics.Process.GetCurrentProcess().MainModule.ModuleName;
             // Process names are looked up without the extension, so the extension is stripped from
             // the module name first.
-            string sAppName = System.IO.Path.GetFileNameWithoutExtension( sUnderscore  ) ;
+            string sAppName = System.IO.Path.GetFileNameWithoutExtension( sModuleName  ) ;
 
             //look for a process with the same name
             if ( System.Diagnostics.Process.GetProcessesByName( sAppName ).Length  >  1 )
@@ -352,13 +353,13 @@ namespace OblaTo.PlayEditor.Football
 
             // Finds the Playbooks folder under the root by matching its text to the enum name,
             // then expands it so the new node is visible.
-            TreeNode tn = ((OblaTo.IControls.ExplorerControl.Explorer)peeExplorer).FindNodeByText(((TreeView)peeExplorer).Nodes[0], OblaTo.PlayEditor.IControls.ExplorerControl.PlayEditorExplorer.RootChildrenNodeTypes.Playbooks.ToString());
-            tn.Expand();
-            ((TreeView)peeExplorer).Sorted = false;
+            TreeNode playbooksNode = peeExplorer.FindNodeByText(peeExplorer.Nodes[PlayEditorExplorer.RootNode], OblaTo.PlayEditor.IControls.ExplorerControl.PlayEditorExplorer.RootChildrenNodeTypes.Playbooks.ToString());
+            playbooksNode.Expand();
+            peeExplorer.Sorted = false;
             // Sorting is turned off only while the node is added and is turned back on right
             // after.
             peeExplorer.AddPlaybookNode(currentPlaybook);
-            ((TreeView)peeExplorer).Sorted = true;
+            peeExplorer.Sorted = true;
 
             this.tbcEditor.SelectedTab = this.tbpPlaybook;
 
@@ -369,7 +370,7 @@ namespace OblaTo.PlayEditor.Football
             this.btnPlaybookDelete.Enabled = true;
             this.btnPlaybookPrint.Enabled = true;
 
-            ((OblaTo.IControls.ExplorerControl.Explorer)peeExplorer).HighlightAndBeginEdit(currentPlaybook.TreeNode);
+            peeExplorer.HighlightAndBeginEdit(currentPlaybook.TreeNode);
         }
 
         /// <summary>
@@ -409,7 +410,7 @@ namespace OblaTo.PlayEditor.Football
                 if (validateLabel)
                 {               
                     // True here means the node's name clashes with another, which blocks the save.
-                    result = ((OblaTo.IControls.ExplorerControl.Explorer)peeExplorer).LabelNotUnique(currentPlaybook.TreeNode);
+                    result = peeExplorer.LabelNotUnique(currentPlaybook.TreeNode);
                 }
                 if (!result || 
                     !validateLabel )
@@ -463,7 +464,7 @@ namespace OblaTo.PlayEditor.Football
                     // node Tag holds that playbook's integer ID, which is used to load it.
                     if (peeExplorer.IsPlaybookSubNodeSelected)
                     {
-                        LoadCurrentPlaybook((int)((TreeView)peeExplorer).SelectedNode.Tag);
+                        LoadCurrentPlaybook((int)peeExplorer.SelectedNode.Tag);
                         lblPlaybookName.Text = currentPlaybook.TreeNode.Text;
                     }
                     else
@@ -540,15 +541,15 @@ namespace OblaTo.PlayEditor.Football
 
 
             // Get the width and height of each picture given the amounts and
-            int width_width_of_picPlay = 0;
-            int width_height_of_picPlay = 0;
+            int picPlayWidth = 0;
+            int picPlayHeight = 0;
             // For an 800 by 500 panel with a 25 gap, each picture is (800-4*25)/3 = 233 wide and
             // (500-3*25)/2 = 212 high, using integer division.
-            width_width_of_picPlay = (pnlPlaybook.Width - ((PLAY_PICTURES_TOTAL_WIDTH + 1) * height_between)) / (PLAY_PICTURES_TOTAL_WIDTH);
-            width_height_of_picPlay = (pnlPlaybook.Height - ((PLAY_PICTURES_TOTAL_HEIGHT + 1) * height_between)) / (PLAY_PICTURES_TOTAL_HEIGHT);
+            picPlayWidth = (pnlPlaybook.Width - ((PLAY_PICTURES_TOTAL_WIDTH + 1) * height_between)) / (PLAY_PICTURES_TOTAL_WIDTH);
+            picPlayHeight = (pnlPlaybook.Height - ((PLAY_PICTURES_TOTAL_HEIGHT + 1) * height_between)) / (PLAY_PICTURES_TOTAL_HEIGHT);
 
             // This is the width of the text item
-            int picPlaySpace_text_width = width_width_of_picPlay;
+            int picPlaySpace_text_width = picPlayWidth;
 
             // Old thumbnails and labels are removed before new ones are added, so repeated calls
             // do not stack copies.
@@ -592,7 +593,7 @@ namespace OblaTo.PlayEditor.Football
                 pb.MouseUp += new MouseEventHandler(picPlaybookPlay_MouseUp);
                 pb.MouseEnter += new EventHandler(picPlaybookPlay_MouseEnter);
                 pb.DoubleClick += new EventHandler(picPlaybookPlay_DoubleClick);
-                pb.Size = new Size(width_width_of_picPlay, width_height_of_picPlay);
+                pb.Size = new Size(picPlayWidth, picPlayHeight);
                 pb.Location = new Point(leftx, lefty);
                 pb.BorderStyle = BorderStyle.FixedSingle;
                 pb.SizeMode = PictureBoxSizeMode.StretchImage;
@@ -605,11 +606,11 @@ namespace OblaTo.PlayEditor.Football
                 // The next picture starts one width plus one gap further right. Using the 233 and
                 // 25 example on an 800-wide tab, pictures start at 25, 283 and 541. Then 799 + 258
                 // goes past 800, so x resets to 25 and y moves down to 25 + 212 + 25 = 262.
-                leftx = leftx + width_width_of_picPlay + pictureSpace_between;
-                if (leftx + width_width_of_picPlay + pictureSpace_between > tbpPlaybook.Width)
+                leftx = leftx + picPlayWidth + pictureSpace_between;
+                if (leftx + picPlayWidth + pictureSpace_between > tbpPlaybook.Width)
                 {
                     leftx = origleftx;
-                    lefty = lefty + width_height_of_picPlay + pictureSpace_between;					//Height should be pic height + space under text
+                    lefty = lefty + picPlayHeight + pictureSpace_between;					//Height should be pic height + space under text
                 }
             }
 
@@ -640,7 +641,7 @@ namespace OblaTo.PlayEditor.Football
         {
             this.tbcEditor.SelectedTab = this.tbpPlay;
             // Shows the play tab, then loads the play whose ID the hovered thumbnail holds.
-            LoadCurrentPlay((int)((Control)currentlySelectedPlaybookPlay).Tag);
+            LoadCurrentPlay((int)currentlySelectedPlaybookPlay.Tag);
         }
 
         /// <summary>
@@ -690,7 +691,7 @@ namespace OblaTo.PlayEditor.Football
             {
                 // The play is loaded into the editor before the question is asked, so it stays
                 // loaded even if the answer is No.
-                LoadCurrentPlay((int)((Control)currentlySelectedPlaybookPlay).Tag);
+                LoadCurrentPlay((int)currentlySelectedPlaybookPlay.Tag);
                 // FootballPlays is keyed by the play's tree node text, so the removal below uses
                 // the play's name, not its ID.
                 DialogResult dr = OblaTo.PlayEditor.Logic.Messaging.GeneralQuestion("Remove Play From Playbook?", "Are you sure you want to remove play: " + currentPlay.TreeNode.Text + "?");
@@ -702,7 +703,7 @@ namespace OblaTo.PlayEditor.Football
                     {
                         currentPlaybook.FootballPlays.Remove(currentPlay.TreeNode.Text);
                     }
-                    PlaybookPlayData.DeletePlaybookPlayByPlaybookIDAndPlayID(currentPlaybook.ID, (int)((Control)currentlySelectedPlaybookPlay).Tag);
+                    PlaybookPlayData.DeletePlaybookPlayByPlaybookIDAndPlayID(currentPlaybook.ID, (int)currentlySelectedPlaybookPlay.Tag);
                     // The grid is rebuilt from the updated list, so the removed thumbnail
                     // disappears and the others close up.
                     UpdatePlaybookDisplay(); 
@@ -714,7 +715,7 @@ namespace OblaTo.PlayEditor.Football
         {
             // Same behavior as double-clicking a thumbnail.
             this.tbcEditor.SelectedTab = this.tbpPlay;
-            LoadCurrentPlay((int)((Control)currentlySelectedPlaybookPlay).Tag);
+            LoadCurrentPlay((int)currentlySelectedPlaybookPlay.Tag);
         }
 
         /// <summary>
@@ -725,7 +726,7 @@ namespace OblaTo.PlayEditor.Football
         /// </summary>
         private void pnlPlaybook_DragEnter(object sender, System.Windows.Forms.DragEventArgs e)
         {
-            TreeNode thisNode = peeExplorer.FindNodeByText(((TreeView)peeExplorer).Nodes[0], OblaTo.PlayEditor.IControls.ExplorerControl.PlayEditorExplorer.RootChildrenNodeTypes.Plays.ToString());
+            TreeNode thisNode = peeExplorer.FindNodeByText(peeExplorer.Nodes[PlayEditorExplorer.RootNode], OblaTo.PlayEditor.IControls.ExplorerControl.PlayEditorExplorer.RootChildrenNodeTypes.Plays.ToString());
             if (peeExplorer.IsPlaySubNodeSelected &&
                 currentPlaybook != null &&
                 currentPlaybook.IsDisposed == false &&

@@ -74,11 +74,11 @@ namespace OblaTo.PlayEditor.Football
 				{
 					// The Players folder is searched for a node with the player's label, and that
 					// node becomes the player's TreeNode.
-					TreeNode phNode = this.peeExplorer.FindNodeByText(this.peeExplorer.Nodes[0], PlayEditorExplorer.RootChildrenNodeTypes.Players.ToString());
-					TreeNode subNode = peeExplorer.FindNodeByText(phNode, currentPlayer.TreeNode.Text);
+					TreeNode playersNode = this.peeExplorer.FindNodeByText(this.peeExplorer.Nodes[PlayEditorExplorer.RootNode], PlayEditorExplorer.RootChildrenNodeTypes.Players.ToString());
+					TreeNode subNode = peeExplorer.FindNodeByText(playersNode, currentPlayer.TreeNode.Text);
 					currentPlayer.TreeNode = subNode;
-					((Control)currentPlayer.Shape).MouseUp -= new MouseEventHandler(Shape_MouseUp);
-					((Control)currentPlayer.Shape).MouseUp += new MouseEventHandler(Shape_MouseUp);
+					currentPlayer.Shape.MouseUp -= new MouseEventHandler(Shape_MouseUp);
+					currentPlayer.Shape.MouseUp += new MouseEventHandler(Shape_MouseUp);
 					gbxRoute.Text = "Route (" + currentPlayer.TreeNode.Text + ")";
 					if (currentPlayer.Route != null && !currentPlayer.Route.IsDisposed)
 					{

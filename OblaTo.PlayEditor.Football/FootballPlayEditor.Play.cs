@@ -395,7 +395,7 @@ namespace OblaTo.PlayEditor.Football
 			this.gbxRoute.Enabled = false;
 
 			//2 = Plays root node.
-			TreeNode rootNode = this.peeExplorer.FindNodeByText(this.peeExplorer.Nodes[0], PlayEditorExplorer.RootChildrenNodeTypes.Plays.ToString());
+			TreeNode rootNode = this.peeExplorer.FindNodeByText(this.peeExplorer.Nodes[PlayEditorExplorer.RootNode], PlayEditorExplorer.RootChildrenNodeTypes.Plays.ToString());
 			rootNode.Expand();
 
 			this.peeExplorer.Sorted = false;
@@ -615,7 +615,7 @@ namespace OblaTo.PlayEditor.Football
         private void picPlay_DragEnter(object sender, System.Windows.Forms.DragEventArgs e)
 		{
 			// The Players folder must have children, or no player drop is allowed.
-			TreeNode parentTreeNode = this.peeExplorer.FindNodeByText(this.peeExplorer.Nodes[0], PlayEditorExplorer.RootChildrenNodeTypes.Players.ToString());
+			TreeNode parentTreeNode = this.peeExplorer.FindNodeByText(this.peeExplorer.Nodes[PlayEditorExplorer.RootNode], PlayEditorExplorer.RootChildrenNodeTypes.Players.ToString());
 			
 			// A drop shows the copy cursor only when a player node is selected in the explorer and
 			// a play is open; otherwise the drop is refused.

@@ -113,12 +113,12 @@ namespace OblaTo.PlayEditor.Football
 		{
 			Image imgPlay;
 			Image imgTemp;
-			Font printFontPlayName = new Font("Microsoft Sans Serif", (float)16);
+			Font printFontPlayName = new Font("Microsoft Sans Serif", 16);
 			SolidBrush brushColor = new SolidBrush(Color.Black);
-			float x = (float)200;
-			float y = (float)50;
-			float width = (float)400;
-			float height = (float)50;
+			float x = 200;
+			float y = 50;
+			float width = 400;
+			float height = 50;
 			RectangleF rectPlayName = new RectangleF(x, y, width, height);
 
 			Point ptUL = new Point(75, 100);
@@ -194,17 +194,17 @@ namespace OblaTo.PlayEditor.Football
 		private void doc_PrintPlaybook(object sender, PrintPageEventArgs ev)
 		{
 			int x = 75;			// just x; Y remains below
-			int xre = 266;		// x reception step
+			int xRight = 266;		// x of the cell's right edge
 			int y = 100;		// intial Y
-			int yStep = 500;	// y step = height of page portion
+			int yBottom = 500;	// y of the cell's bottom edge
 			int ctr = 0;
 			bool result = false;
-			Font printFontPlayName = new Font("Microsoft Sans Serif", (float)12);
+			Font printFontPlayName = new Font("Microsoft Sans Serif", 12);
 			SolidBrush brushColor = new SolidBrush(Color.Black);
-			float playX = (float)75;
-			float playY = (float)75;
-			float playWidth = (float)191;
-			float playHeight = (float)50;
+			float playX = 75;
+			float playY = 75;
+			float playWidth = 191;
+			float playHeight = 50;
 			StringFormat format = new StringFormat();
 
 			// Cells form a 3 x 2 grid: columns start at x 75, 305 and 535, each 191 wide (75 to
@@ -222,8 +222,8 @@ namespace OblaTo.PlayEditor.Football
 				RectangleF rectPlayName = new RectangleF(playX, playY, playWidth, playHeight);
 
 				Point ptUL = new Point(x, y);
-				Point ptUR = new Point(xre, y);
-				Point ptLL = new Point(x, yStep);
+				Point ptUR = new Point(xRight, y);
+				Point ptLL = new Point(x, yBottom);
 				Point[] ptDestArray = { ptUL, ptUR, ptLL };
 				Rectangle srcRect = new Rectangle(0, 0, 454, 1020);        
 				GraphicsUnit unit = GraphicsUnit.Pixel;
@@ -243,17 +243,17 @@ namespace OblaTo.PlayEditor.Football
 				if ((ctr%3) == 0)
 				{
 					x = 75;
-					xre = 266;
-					playX = (float)75;
+					xRight = 266;
+					playX = 75;
 					y = y + 475;
-					yStep = yStep + 475;
-					playY = playY + (float)475;
+					yBottom = yBottom + 475;
+					playY = playY + 475;
 				}
 				else
 				{
 					x = x + 230;
-					xre = xre + 230;
-					playX = playX + (float)230;
+					xRight = xRight + 230;
+					playX = playX + 230;
 				}
 
 				// Six plays fill a page; another page is requested only while a play is left
@@ -368,7 +368,7 @@ namespace OblaTo.PlayEditor.Football
 					// process's current directory.
 					if (System.IO.File.Exists("OblaTo.PlayEditor.Football." + currentBackup))
 					{
-						System.IO.File.Copy("OblaTo.PlayEditor.Football." + currentBackup.ToString()
+						System.IO.File.Copy("OblaTo.PlayEditor.Football." + currentBackup
 							, "OblaTo.PlayEditor.Football." + previousBackup, true);
 					}
 				}
