@@ -36,8 +36,8 @@ namespace OblaTo.PlayEditor.IControls.ExplorerControl
 		};
 
 		/// <summary>
-		/// Positions of the fixed icons in the ImageList. addPlaybookNode and addPlayNode use 1 and
-		/// 2, which match Playbooks and Plays here, and player thumbnails are appended after these.
+		/// Positions of the fixed icons in the ImageList. addPlaybookNode and addPlayNode use
+		/// Playbooks and Plays, and player thumbnails are appended after these.
 		/// </summary>
 		public enum NodeImageIndex
 		{
@@ -178,12 +178,12 @@ namespace OblaTo.PlayEditor.IControls.ExplorerControl
 				{
 					throw new OblaToObjectDisposedException(this.ToString(), 1022);
 				}
-				bool isTempPlaybookNodeSelected = false;
+				bool isPlaybookNodeSelected = false;
 				if (this.SelectedNode != null)
 				{
-					isTempPlaybookNodeSelected = (this.SelectedNode.Text == RootChildrenNodeTypes.Playbooks.ToString());
+					isPlaybookNodeSelected = (this.SelectedNode.Text == RootChildrenNodeTypes.Playbooks.ToString());
 				}
-				return isTempPlaybookNodeSelected;
+				return isPlaybookNodeSelected;
 			}
 		}
 
@@ -309,7 +309,6 @@ namespace OblaTo.PlayEditor.IControls.ExplorerControl
 				this.AddPlayerNode(newFootballPlayer);
 				newFootballPlayer = new FootballPlayer();
 			}
-			TreeNode playersNode = this.FindNodeByText(this.Nodes[RootNode], RootChildrenNodeTypes.Players.ToString());
 		}
 
 		/// <summary>
@@ -324,7 +323,6 @@ namespace OblaTo.PlayEditor.IControls.ExplorerControl
 				this.AddPlayNode(newFootballPlay);
 				newFootballPlay = new FootballPlay();
 			}
-			TreeNode playsNode = this.FindNodeByText(this.Nodes[RootNode], RootChildrenNodeTypes.Plays.ToString());
 		}
 
 		/// <summary>
@@ -339,7 +337,6 @@ namespace OblaTo.PlayEditor.IControls.ExplorerControl
 				this.AddPlaybookNode(newFootballPlaybook);
 				newFootballPlaybook = new FootballPlaybook();
 			}
-			TreeNode playsNode = this.FindNodeByText(this.Nodes[RootNode], RootChildrenNodeTypes.Playbooks.ToString());
 		}
 
 		/// <summary>
@@ -699,20 +696,19 @@ namespace OblaTo.PlayEditor.IControls.ExplorerControl
 
 				if (sender.GetType().Name == "FootballPlayer")
 				{
-					bool found = false;
+					bool wasBlinking = false;
 					FootballPlayer player = (FootballPlayer)sender;
 					Shape shape = player.Shape;
-					TreeNode playersNode = this.FindNodeByText(this.Nodes[RootNode], RootChildrenNodeTypes.Players.ToString());
 					// BlinkingBorder is switched off while the thumbnail is taken and restored
-					// afterwards, so the thumbnail is built with it false. The found flag records
+					// afterwards, so the thumbnail is built with it false. wasBlinking records
 					// whether to turn it back on.
 					if (shape.BlinkingBorder)
 					{
-						found = true;
+						wasBlinking = true;
 						shape.BlinkingBorder = false;
 					}
 					Image thumbnail = shape.BitmapImage.GetThumbnailImage(this.ImageList.ImageSize.Width, this.ImageList.ImageSize.Height, null, IntPtr.Zero);
-					if (found)
+					if (wasBlinking)
 					{
 						shape.BlinkingBorder = true;
 					}
@@ -729,7 +725,6 @@ namespace OblaTo.PlayEditor.IControls.ExplorerControl
 					if (this.FindNodeByText(this.Nodes[RootNode], RootChildrenNodeTypes.Players.ToString()).Nodes.Contains(this.SelectedNode))
 					{
 						Shape shape = (Shape)sender;
-						TreeNode playersNode = this.FindNodeByText(this.Nodes[RootNode], RootChildrenNodeTypes.Players.ToString());
 						Image thumbnail = shape.BitmapImage.GetThumbnailImage(this.ImageList.ImageSize.Width, this.ImageList.ImageSize.Height, null, IntPtr.Zero);
 						this.ImageList.Images[this.SelectedNode.ImageIndex] = thumbnail;
 						this.SelectedNode.SelectedImageIndex = this.SelectedNode.ImageIndex;
@@ -768,7 +763,7 @@ namespace OblaTo.PlayEditor.IControls.ExplorerControl
 		}
 
 		/// <summary>
-		/// All plays share fixed icon 2 (NodeImageIndex.Plays) for both the normal and selected
+		/// All plays share the fixed icon NodeImageIndex.Plays for both the normal and selected
 		/// state.
 		/// </summary>
 		private void addPlayNode(object sender, EventArgs a)
@@ -781,8 +776,8 @@ namespace OblaTo.PlayEditor.IControls.ExplorerControl
 				}
 				FootballPlay play = (FootballPlay)sender;
 				TreeNode playsNode = FindNodeByText(this.Nodes[RootNode], RootChildrenNodeTypes.Plays.ToString());
-				play.TreeNode.ImageIndex = 2;
-				play.TreeNode.SelectedImageIndex = 2;
+				play.TreeNode.ImageIndex = (int)NodeImageIndex.Plays;
+				play.TreeNode.SelectedImageIndex = (int)NodeImageIndex.Plays;
 				playsNode.Nodes.Add(play.TreeNode);
 			}
 			catch (Exception e)
@@ -811,7 +806,7 @@ namespace OblaTo.PlayEditor.IControls.ExplorerControl
 		}
 
 		/// <summary>
-		/// Playbooks use fixed icon 1 (NodeImageIndex.Playbooks). Failures are reported as
+		/// Playbooks use the fixed icon NodeImageIndex.Playbooks. Failures are reported as
 		/// FailedToAddPlayNodeException, the same type used for plays.
 		/// </summary>
 		private void addPlaybookNode(object sender, EventArgs a)
@@ -824,8 +819,8 @@ namespace OblaTo.PlayEditor.IControls.ExplorerControl
 				}
 				FootballPlaybook playbook = (FootballPlaybook)sender;
 				TreeNode playbooksNode = FindNodeByText(this.Nodes[RootNode], RootChildrenNodeTypes.Playbooks.ToString());
-				playbook.TreeNode.ImageIndex = 1;
-				playbook.TreeNode.SelectedImageIndex = 1;
+				playbook.TreeNode.ImageIndex = (int)NodeImageIndex.Playbooks;
+				playbook.TreeNode.SelectedImageIndex = (int)NodeImageIndex.Playbooks;
 				playbooksNode.Nodes.Add(playbook.TreeNode);
 			}
 			catch (Exception e)
