@@ -236,7 +236,7 @@ namespace OblaTo.PlayEditor.Logic
                 }
 				// Only the width of the stored SizeF changes; SizeF is a struct held in a field,
 				// so this updates the field in place.
-				this.savedPlaySize.Width = (float)value;	
+				this.savedPlaySize.Width = value;	
 			}
 		}
 
@@ -260,7 +260,7 @@ namespace OblaTo.PlayEditor.Logic
                 {
                     throw new OblaToObjectDisposedException(this.ToString(), 10153);
                 }
-				this.savedPlaySize.Height = (float)value;
+				this.savedPlaySize.Height = value;
 			}
 		}
 
