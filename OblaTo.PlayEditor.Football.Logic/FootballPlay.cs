@@ -504,20 +504,20 @@ namespace OblaTo.PlayEditor.Football.Logic
                     dict.MoveNext();
 
                     // clear the parent - players are all child controls of the parent
-                    var football = (FootballPlayer) dict.Value;
-                    if (football.Shape.Parent != null)
-                        football.Shape.Parent.Controls.Clear();
+                    var footballPlayer = (FootballPlayer) dict.Value;
+                    if (footballPlayer.Shape.Parent != null)
+                        footballPlayer.Shape.Parent.Controls.Clear();
 
                     // stop painting the single route
-                    if (football.Route != null && !football.Route.IsDisposed)
-                        football.Route.Graphic.StopPainting();
+                    if (footballPlayer.Route != null && !footballPlayer.Route.IsDisposed)
+                        footballPlayer.Route.Graphic.StopPainting();
 
                     // iterate the collection, and stop painting any route that exists
                     while (dict.MoveNext())
                     {
-                        football = (FootballPlayer) dict.Value;
-                        if (football.Route != null && !football.Route.IsDisposed)
-                            football.Route.Graphic.StopPainting();
+                        footballPlayer = (FootballPlayer) dict.Value;
+                        if (footballPlayer.Route != null && !footballPlayer.Route.IsDisposed)
+                            footballPlayer.Route.Graphic.StopPainting();
                     }
 
                     // clear the list if specified

@@ -165,10 +165,10 @@ namespace OblaTo.PlayEditor.Football.Logic
                 Data.SavePlaybook(playbookDataRow, playbookPlayDataSet);
 
                 // Set the playbook ID for our object
-                base.ID = ((int)playbookDataRow[((FootballPlaybookData.Column)FootballPlaybookData.Column.ID).ToString()]);
+                base.ID = ((int)playbookDataRow[FootballPlaybookData.Column.ID.ToString()]);
 
                 // Set the timestamp
-                base.LastEdited = ((DateTime)playbookDataRow[((FootballPlaybookData.Column)FootballPlaybookData.Column.LastEdited).ToString()]);
+                base.LastEdited = ((DateTime)playbookDataRow[FootballPlaybookData.Column.LastEdited.ToString()]);
             }
             catch(Exception anException)
             {
@@ -269,11 +269,11 @@ namespace OblaTo.PlayEditor.Football.Logic
             try
             {
                 // Load the playbook with our playbook row
-                base.ID = ((int)playbookDataRow[((FootballPlaybookData.Column)FootballPlaybookData.Column.ID).ToString()]);
+                base.ID = ((int)playbookDataRow[FootballPlaybookData.Column.ID.ToString()]);
                 // The playbook's name lives in its tree node's text, the same place
                 // LoadPlaybookDataRow reads it from when saving.
-                base.TreeNode.Text = ((string) playbookDataRow[((FootballPlaybookData.Column)FootballPlaybookData.Column.Name).ToString()]);
-                base.LastEdited = ((DateTime)playbookDataRow[((FootballPlaybookData.Column)FootballPlaybookData.Column.LastEdited).ToString()]);
+                base.TreeNode.Text = ((string) playbookDataRow[FootballPlaybookData.Column.Name.ToString()]);
+                base.LastEdited = ((DateTime)playbookDataRow[FootballPlaybookData.Column.LastEdited.ToString()]);
             }
             catch(Exception anException)
             {
@@ -302,7 +302,7 @@ namespace OblaTo.PlayEditor.Football.Logic
                 {
                     // Read the play data rows from the database
                     FootballPlay footballPlay = new FootballPlay();
-                    playID = ((int)playbookPlayRow[((FootballPlaybookPlayData.Column)FootballPlaybookPlayData.Column.Play_ID).ToString()]);
+                    playID = ((int)playbookPlayRow[FootballPlaybookPlayData.Column.Play_ID.ToString()]);
 
                     // load the current play
                     footballPlay.ID = playID;
@@ -334,11 +334,11 @@ namespace OblaTo.PlayEditor.Football.Logic
 
                 // Load the playbook data row with our Playbook object
                 playbookDataRow = dataTable[0].NewRow();
-                playbookDataRow[((FootballPlaybookData.Column)FootballPlaybookData.Column.ID).ToString()] = base.ID;
-                playbookDataRow[((FootballPlaybookData.Column)FootballPlaybookData.Column.Name).ToString()] = base.TreeNode.Text;
+                playbookDataRow[FootballPlaybookData.Column.ID.ToString()] = base.ID;
+                playbookDataRow[FootballPlaybookData.Column.Name.ToString()] = base.TreeNode.Text;
                 // The edit time is the moment the row is built, not the moment it is stored; Save
                 // reads this column back into LastEdited.
-                playbookDataRow[((FootballPlaybookData.Column)FootballPlaybookData.Column.LastEdited).ToString()] = DateTime.Now;
+                playbookDataRow[FootballPlaybookData.Column.LastEdited.ToString()] = DateTime.Now;
             }
             catch(Exception anException)
             {
@@ -365,10 +365,10 @@ namespace OblaTo.PlayEditor.Football.Logic
                 {
                     // Load the playbook play data row with our FootballPlaybook Play
                     DataRow playbookPlayDataRow = dataTable[0].NewRow();
-                    playbookPlayDataRow[((FootballPlaybookPlayData.Column)FootballPlaybookPlayData.Column.Playbook_ID).ToString()] = base.ID;
+                    playbookPlayDataRow[FootballPlaybookPlayData.Column.Playbook_ID.ToString()] = base.ID;
 
                     FootballPlay play = (FootballPlay)playEnumerator.Value;
-                    playbookPlayDataRow[((FootballPlaybookPlayData.Column)FootballPlaybookPlayData.Column.Play_ID).ToString()] = play.ID;
+                    playbookPlayDataRow[FootballPlaybookPlayData.Column.Play_ID.ToString()] = play.ID;
                     // Unlike the playbook row, these rows are added to the table, because the
                     // whole data set is what reaches the data layer.
                     dataTable[0].Rows.Add(playbookPlayDataRow);

@@ -495,10 +495,10 @@ namespace OblaTo.PlayEditor.Football.Logic
                 FootballPlayer.Data.SavePlayer(playerDataRow);
 
                 // Anything new (INSERT mode) will have to be read back to get the new ID.
-                base.ID = ((int)playerDataRow[((FootballPlayerData.Column)FootballPlayerData.Column.ID).ToString()]);
+                base.ID = ((int)playerDataRow[FootballPlayerData.Column.ID.ToString()]);
 
                 // Set the timestamp
-                base.LastEdited = ((DateTime)playerDataRow[((FootballPlayerData.Column)FootballPlayerData.Column.LastEdited).ToString()]);
+                base.LastEdited = ((DateTime)playerDataRow[FootballPlayerData.Column.LastEdited.ToString()]);
             }
             catch(Exception anException)
             {
@@ -659,18 +659,18 @@ namespace OblaTo.PlayEditor.Football.Logic
             try
             {
                 // Load the player with our player row
-                base.ID = ((int)playerRow[((FootballPlayerData.Column)FootballPlayerData.Column.ID).ToString()]);
-                base.TreeNode.Text = ((string)playerRow[((FootballPlayerData.Column)FootballPlayerData.Column.Name).ToString()]);
-                base.Text = ((string)playerRow[((FootballPlayerData.Column)FootballPlayerData.Column.AbbreviatedNameOrNumber).ToString()]);
+                base.ID = ((int)playerRow[FootballPlayerData.Column.ID.ToString()]);
+                base.TreeNode.Text = ((string)playerRow[FootballPlayerData.Column.Name.ToString()]);
+                base.Text = ((string)playerRow[FootballPlayerData.Column.AbbreviatedNameOrNumber.ToString()]);
                 // Colours are stored by name. Color.FromName on a name that is not a known colour
                 // raises no error and gives a colour whose ARGB components are all 0.
-                base.GradientColor1 = Color.FromName(((string)playerRow[((FootballPlayerData.Column)FootballPlayerData.Column.GradientColor1).ToString()]));
-                base.GradientColor2 = Color.FromName(((string)playerRow[((FootballPlayerData.Column)FootballPlayerData.Column.GradientColor2).ToString()]));
+                base.GradientColor1 = Color.FromName(((string)playerRow[FootballPlayerData.Column.GradientColor1.ToString()]));
+                base.GradientColor2 = Color.FromName(((string)playerRow[FootballPlayerData.Column.GradientColor2.ToString()]));
                 // Enum.Parse is case-sensitive here, so the stored text must match a ShapeType
                 // member name exactly, as LoadPlayerDataRow writes it; anything else throws and is
                 // wrapped.
-                base.Shape.Type = (ShapeType)Enum.Parse(typeof(ShapeType), ((string)playerRow[((FootballPlayerData.Column)FootballPlayerData.Column.ShapeType).ToString()]));
-                base.LastEdited = ((DateTime)playerRow[((FootballPlayerData.Column)FootballPlayerData.Column.LastEdited).ToString()]);
+                base.Shape.Type = (ShapeType)Enum.Parse(typeof(ShapeType), ((string)playerRow[FootballPlayerData.Column.ShapeType.ToString()]));
+                base.LastEdited = ((DateTime)playerRow[FootballPlayerData.Column.LastEdited.ToString()]);
             }
             catch(Exception anException)
             {
@@ -691,18 +691,18 @@ namespace OblaTo.PlayEditor.Football.Logic
 
                 // Load the player data row with our Player object
                 playerDataRow = dataTable[0].NewRow();
-                playerDataRow[((FootballPlayerData.Column)FootballPlayerData.Column.ID).ToString()] = base.ID;
-                playerDataRow[((FootballPlayerData.Column)FootballPlayerData.Column.Name).ToString()] = base.TreeNode.Text;
-                playerDataRow[((FootballPlayerData.Column)FootballPlayerData.Column.AbbreviatedNameOrNumber).ToString()] = base.Text;
+                playerDataRow[FootballPlayerData.Column.ID.ToString()] = base.ID;
+                playerDataRow[FootballPlayerData.Column.Name.ToString()] = base.TreeNode.Text;
+                playerDataRow[FootballPlayerData.Column.AbbreviatedNameOrNumber.ToString()] = base.Text;
                 // Colours go out as Color.Name, so a named colour such as Red comes back from
                 // LoadPlayer unchanged, while one made from ARGB values is written under a name of
                 // hex digits.
-                playerDataRow[((FootballPlayerData.Column)FootballPlayerData.Column.GradientColor1).ToString()] = base.GradientColor1.Name;
-                playerDataRow[((FootballPlayerData.Column)FootballPlayerData.Column.GradientColor2).ToString()] = base.GradientColor2.Name;
-                playerDataRow[((FootballPlayerData.Column)FootballPlayerData.Column.ShapeType).ToString()] = base.TypeOfShape.ToString();
+                playerDataRow[FootballPlayerData.Column.GradientColor1.ToString()] = base.GradientColor1.Name;
+                playerDataRow[FootballPlayerData.Column.GradientColor2.ToString()] = base.GradientColor2.Name;
+                playerDataRow[FootballPlayerData.Column.ShapeType.ToString()] = base.TypeOfShape.ToString();
                 // The edit time is the moment the row is built; Save reads this column back into
                 // LastEdited.
-                playerDataRow[((FootballPlayerData.Column)FootballPlayerData.Column.LastEdited).ToString()] = DateTime.Now;
+                playerDataRow[FootballPlayerData.Column.LastEdited.ToString()] = DateTime.Now;
             }
             catch(Exception anException)
             {

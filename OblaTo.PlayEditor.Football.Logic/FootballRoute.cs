@@ -155,10 +155,10 @@ namespace OblaTo.PlayEditor.Football.Logic
                 else
                 {
                     // An arrow head 4 units wide and 7 long; false leaves it unfilled.
-                    CustomLineCap ArrowCap = new AdjustableArrowCap(4, 7, false);
+                    CustomLineCap arrowCap = new AdjustableArrowCap(4, 7, false);
                     Graphic.DrawingPen.EndCap = System.Drawing.Drawing2D.LineCap.Custom;
-                    Graphic.DrawingPen.CustomEndCap = ArrowCap;
-                    ArrowCap.Dispose();
+                    Graphic.DrawingPen.CustomEndCap = arrowCap;
+                    arrowCap.Dispose();
                 }
             }
         }
