@@ -215,13 +215,13 @@ namespace OblaTo.PlayEditor.IControls.PreviewControl
 					// The bitmap matches the play picture box's size, so the copy keeps the
 					// picture box's pixel dimensions.
 					Graphics newGraphics = Graphics.FromImage(newBitmap);
-					Point up = new Point(0, 0);				//upper left point
+					Point ul = new Point(0, 0);				//upper left point
 					Point ur = new Point(currentPlay.PicPlay.Size.Width, 0);	//upper right point
-					Point dl = new Point(0, currentPlay.PicPlay.Size.Height);	//downward left point
+					Point ll = new Point(0, currentPlay.PicPlay.Size.Height);	//lower left point
 					// DrawImage maps the image's upper-left, upper-right and lower-left corners
 					// onto these points; for a 400x300 box, the image is stretched to cover 0..400
 					// by 0..300.
-					Point[] rectPts = { up, ur, dl };
+					Point[] rectPts = { ul, ur, ll };
 					newGraphics.DrawImage(currentPlay.PicPlay.Image, rectPts);
 					// Drawn after the background image so the play diagram lies on top of it.
 					currentPlay.DrawStatic(newGraphics);
