@@ -9,7 +9,7 @@ namespace OblaTo.UControls
 	public class About : System.Windows.Forms.UserControl
 	{
 		private System.Windows.Forms.Panel pnlAbout;
-		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.Label lblCopyright;
 		private System.Windows.Forms.Label lblProductVersion;
 		private System.Windows.Forms.Label lblProductName;
 		private System.Windows.Forms.Panel pnlProductImage;
@@ -63,7 +63,7 @@ namespace OblaTo.UControls
 		private void InitializeComponent()
 		{
 			this.pnlAbout = new System.Windows.Forms.Panel();
-			this.label1 = new System.Windows.Forms.Label();
+			this.lblCopyright = new System.Windows.Forms.Label();
 			this.lblProductVersion = new System.Windows.Forms.Label();
 			this.lblProductName = new System.Windows.Forms.Label();
 			this.pnlProductImage = new System.Windows.Forms.Panel();
@@ -72,7 +72,7 @@ namespace OblaTo.UControls
 			// 
 			// pnlAbout
 			// 
-			this.pnlAbout.Controls.Add(this.label1);
+			this.pnlAbout.Controls.Add(this.lblCopyright);
 			this.pnlAbout.Controls.Add(this.lblProductVersion);
 			this.pnlAbout.Controls.Add(this.lblProductName);
 			this.pnlAbout.Controls.Add(this.pnlProductImage);
@@ -81,13 +81,13 @@ namespace OblaTo.UControls
 			this.pnlAbout.Size = new System.Drawing.Size(328, 136);
 			this.pnlAbout.TabIndex = 0;
 			// 
-			// label1
+			// lblCopyright
 			// 
-			this.label1.Location = new System.Drawing.Point(8, 64);
-			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(272, 32);
-			this.label1.TabIndex = 3;
-			this.label1.Text = "Copyright © 2004 Jane Doe && John Roe. All Rights Reserved.";
+			this.lblCopyright.Location = new System.Drawing.Point(8, 64);
+			this.lblCopyright.Name = "lblCopyright";
+			this.lblCopyright.Size = new System.Drawing.Size(272, 32);
+			this.lblCopyright.TabIndex = 3;
+			this.lblCopyright.Text = "Copyright © 2004 Jane Doe && John Roe. All Rights Reserved.";
 			// 
 			// lblProductVersion
 			// 

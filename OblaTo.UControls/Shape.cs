@@ -55,7 +55,7 @@ namespace OblaTo.UControls
 		private int clickOffsetX = 0;
 		private int clickOffsetY = 0;
 
-		private ShapeType shape = 0;
+		private ShapeType shape = ShapeType.Rectangle;
 
 		/// <summary>
 		/// The true initializer is overwritten with false in InitializeNonDesignerComponents, so
