@@ -221,11 +221,11 @@ namespace OblaTo.PlayEditor.Football.Data
                     // combination. Setting the key throws if two stored records share the same
                     // Play_ID, Player_ID and Route_ID, or if any of those values is null, which
                     // ends the save with 1007.
-                    DataColumn[] PKPlayID_PKPlayerID = new DataColumn[3];
-                    PKPlayID_PKPlayerID[0] = dsPlayPlayers.Tables[0].Columns[Column.Play_ID.ToString()];
-                    PKPlayID_PKPlayerID[1] = dsPlayPlayers.Tables[0].Columns[Column.Player_ID.ToString()];
-                    PKPlayID_PKPlayerID[2] = dsPlayPlayers.Tables[0].Columns[Column.Route_ID.ToString()];
-                    dsPlayPlayers.Tables[0].PrimaryKey = PKPlayID_PKPlayerID;
+                    DataColumn[] primaryKeyColumns = new DataColumn[3];
+                    primaryKeyColumns[0] = dsPlayPlayers.Tables[0].Columns[Column.Play_ID.ToString()];
+                    primaryKeyColumns[1] = dsPlayPlayers.Tables[0].Columns[Column.Player_ID.ToString()];
+                    primaryKeyColumns[2] = dsPlayPlayers.Tables[0].Columns[Column.Route_ID.ToString()];
+                    dsPlayPlayers.Tables[0].PrimaryKey = primaryKeyColumns;
 
                     // The lookup values come from the caller's row by column name. Find compares
                     // them position by position against the key columns, so this order must stay

@@ -80,12 +80,10 @@ namespace OblaTo.PlayEditor.Football.Data
 		public static DataTable[] GetTableSchema(
 			DataSet ds)
 		{
-			var p = "SELECT TOP 1 * FROM Player";
-
 			return GenericDataMethods.GetTableSchema(
 				connection,
 				ds,
-				p);
+				"SELECT TOP 1 * FROM Player");
 		}
 
 		#region Public Compound Methods
@@ -197,8 +195,7 @@ namespace OblaTo.PlayEditor.Football.Data
 				if (useDataReaderDirectly)
 				{
 					ds = new DataSet();
-					var dta = GetTableSchema(ds);
-					var dtr = dta[0].NewRow();
+					var schemaTables = GetTableSchema(ds);
 					// PlayerID is an Int32 already checked to be at least 1, so concatenation
 					// yields a plain number; 7 gives SELECT * FROM Player WHERE ID = 7.
 					String CommandText =
@@ -217,7 +214,7 @@ namespace OblaTo.PlayEditor.Football.Data
 					// schema table's columns because both come from SELECT * on Player.
 					object[] item_array = new object[dr.FieldCount];
 					dr.GetValues(item_array);
-					dta[0].Rows.Add(item_array);
+					schemaTables[0].Rows.Add(item_array);
 					dr.Close();
 				}
 				else
