@@ -927,7 +927,7 @@ namespace OblaTo.PlayEditor.Football
             this.radPlayerImageRed.TabIndex = 0;
             this.radPlayerImageRed.TabStop = true;
             this.radPlayerImageRed.Text = "Red";
-            this.radPlayerImageRed.CheckedChanged += new System.EventHandler(this.radRed_CheckedChanged);
+            this.radPlayerImageRed.CheckedChanged += new System.EventHandler(this.radPlayerImageRed_CheckedChanged);
             // 
             // radPlayerImageBlue
             // 

@@ -604,9 +604,8 @@ namespace OblaTo.PlayEditor.Football
 	    /// </summary>
 	    public FootballPlayer LoadCurrentPlayer(int ID)
 	    {
-	        TreeNode playerFolderNode = peeExplorer.FindNodeByText(peeExplorer.Nodes[PlayEditorExplorer.RootNode], OblaTo.PlayEditor.IControls.ExplorerControl.PlayEditorExplorer.RootChildrenNodeTypes.Players.ToString());
-	        TreeNode getNodeByTag = peeExplorer.FindNodeByTag(playerFolderNode, ID);
-	        peeExplorer.SelectedNode = getNodeByTag;
+	        TreeNode playerFolderNode = peeExplorer.FindNodeByText(peeExplorer.Nodes[PlayEditorExplorer.RootNode], PlayEditorExplorer.RootChildrenNodeTypes.Players.ToString());
+	        peeExplorer.SelectedNode = peeExplorer.FindNodeByTag(playerFolderNode, ID);
 	        return LoadCurrentPlayer(ID, peeExplorer.SelectedNode);
 	    }
 		/// <summary>
@@ -653,9 +652,8 @@ namespace OblaTo.PlayEditor.Football
         
 		public FootballPlay LoadCurrentPlay(int ID)
 		{
-            TreeNode playFolderNode = peeExplorer.FindNodeByText(peeExplorer.Nodes[PlayEditorExplorer.RootNode], OblaTo.PlayEditor.IControls.ExplorerControl.PlayEditorExplorer.RootChildrenNodeTypes.Plays.ToString());
-            TreeNode getNodeByTag = peeExplorer.FindNodeByTag(playFolderNode, ID);
-            peeExplorer.SelectedNode = getNodeByTag;
+            TreeNode playFolderNode = peeExplorer.FindNodeByText(peeExplorer.Nodes[PlayEditorExplorer.RootNode], PlayEditorExplorer.RootChildrenNodeTypes.Plays.ToString());
+            peeExplorer.SelectedNode = peeExplorer.FindNodeByTag(playFolderNode, ID);
             return LoadCurrentPlay(ID, peeExplorer.SelectedNode);
 		}
 	    /// <summary>
@@ -699,9 +697,8 @@ namespace OblaTo.PlayEditor.Football
 
         public FootballPlaybook LoadCurrentPlaybook(int ID)
         {
-            TreeNode   playbookFolderNode = peeExplorer.FindNodeByText(peeExplorer.Nodes[PlayEditorExplorer.RootNode], OblaTo.PlayEditor.IControls.ExplorerControl.PlayEditorExplorer.RootChildrenNodeTypes.Playbooks.ToString());
-            TreeNode getNodeByTag         = peeExplorer.FindNodeByTag(playbookFolderNode, ID);
-            peeExplorer.SelectedNode      = getNodeByTag;
+            TreeNode playbookFolderNode = peeExplorer.FindNodeByText(peeExplorer.Nodes[PlayEditorExplorer.RootNode], PlayEditorExplorer.RootChildrenNodeTypes.Playbooks.ToString());
+            peeExplorer.SelectedNode = peeExplorer.FindNodeByTag(playbookFolderNode, ID);
             return LoadCurrentPlaybook(ID, peeExplorer.SelectedNode);
         }
         /// <summary>

@@ -134,7 +134,7 @@ namespace OblaTo.PlayEditor.Football
 			if (e.Button == MouseButtons.Right)
 			{
 				//Play options can only be present if there are any players in play.
-				if (currentPlay != null &&  !currentPlay.IsDisposed && ((FootballPlay)currentPlay).FootballPlayers.Count > 0)
+				if (currentPlay != null &&  !currentPlay.IsDisposed && currentPlay.FootballPlayers.Count > 0)
 				{
 					ctxtPlayMenuItemReplicatePlay.Click += new System.EventHandler(this.ctxtPlayMenuItemReplicatePlay_Click);
 					ctxtPlayMenu.MenuItems.Add(ctxtPlayMenuItemReplicatePlay);
@@ -320,8 +320,8 @@ namespace OblaTo.PlayEditor.Football
         /// </summary>
         private void ctxtPlayMenuItemCopyToClipboard_Click(Object sender, EventArgs e)
 		{
-			Bitmap background = new Bitmap(GetType(), ((FootballPlay)currentPlay).BackGroundImageFileName);
-			Image image = ((FootballPlay)currentPlay).DrawStatic(this.picPlay.Width, this.picPlay.Height, background);
+			Bitmap background = new Bitmap(GetType(), currentPlay.BackGroundImageFileName);
+			Image image = currentPlay.DrawStatic(this.picPlay.Width, this.picPlay.Height, background);
 			background.Dispose();
 			Clipboard.SetDataObject(image);
 		}
@@ -333,10 +333,10 @@ namespace OblaTo.PlayEditor.Football
 			if (currentPlay != null && !currentPlay.IsDisposed)
 			{
 				this.savePlay(false);
-				((FootballPlay)currentPlay).ClearDynamic();
+				currentPlay.ClearDynamic();
 			}
 
-			((FootballPlay)currentPlay).CreateCopy(ref currentPlay, true);
+			currentPlay.CreateCopy(ref currentPlay, true);
 			this.lblPlayName.Text = currentPlay.TreeNode.Text;
 			this.gbxRoute.Enabled = false;
 
@@ -346,7 +346,7 @@ namespace OblaTo.PlayEditor.Football
 			this.peeExplorer.AddPlayNode(currentPlay);
 			this.peeExplorer.Sorted = true;
 
-			((FootballPlay)currentPlay).DrawDynamic(this.picPlay);
+			currentPlay.DrawDynamic(this.picPlay);
 			this.prvPreviewer.SetCurrentPlay(ref currentPlay);
 			// The new node is selected and opened for editing so the user can name the copy at
 			// once.
@@ -362,10 +362,10 @@ namespace OblaTo.PlayEditor.Football
 			if (currentPlay != null && !currentPlay.IsDisposed)
 			{
 				this.savePlay(false);
-				((FootballPlay)currentPlay).ClearDynamic();
+				currentPlay.ClearDynamic();
 			}
 
-			((FootballPlay)currentPlay).CreateCopy(ref currentPlay, false);
+			currentPlay.CreateCopy(ref currentPlay, false);
 			this.lblPlayName.Text = currentPlay.TreeNode.Text;
 			this.gbxRoute.Enabled = false;
 
@@ -373,7 +373,7 @@ namespace OblaTo.PlayEditor.Football
 			this.peeExplorer.AddPlayNode(currentPlay);
 			this.peeExplorer.Sorted = true;
 
-			((FootballPlay)currentPlay).DrawDynamic(this.picPlay);
+			currentPlay.DrawDynamic(this.picPlay);
 			this.prvPreviewer.SetCurrentPlay(ref currentPlay);
 			this.peeExplorer.HighlightAndBeginEdit(currentPlay.TreeNode);
 		}
@@ -384,7 +384,7 @@ namespace OblaTo.PlayEditor.Football
 			if (currentPlay != null && !currentPlay.IsDisposed && currentPlay.ID > 0)
 			{
 				this.savePlay(false);
-				((FootballPlay)currentPlay).ClearDynamic();
+				currentPlay.ClearDynamic();
 			}
 
 			currentPlay = new FootballPlay(this.picPlay);
@@ -394,9 +394,8 @@ namespace OblaTo.PlayEditor.Football
 			this.lblPlayName.Text = "";
 			this.gbxRoute.Enabled = false;
 
-			//2 = Plays root node.
-			TreeNode rootNode = this.peeExplorer.FindNodeByText(this.peeExplorer.Nodes[PlayEditorExplorer.RootNode], PlayEditorExplorer.RootChildrenNodeTypes.Plays.ToString());
-			rootNode.Expand();
+			TreeNode playsNode = this.peeExplorer.FindNodeByText(this.peeExplorer.Nodes[PlayEditorExplorer.RootNode], PlayEditorExplorer.RootChildrenNodeTypes.Plays.ToString());
+			playsNode.Expand();
 
 			this.peeExplorer.Sorted = false;
 			this.peeExplorer.AddPlayNode(currentPlay);
@@ -451,10 +450,10 @@ namespace OblaTo.PlayEditor.Football
 					//Also save the play in the playbook also in case it is open.
 					if (currentPlaybook != null && !currentPlaybook.IsDisposed && currentPlaybook.FootballPlays.Contains(currentPlay.TreeNode.Text))
 					{
-						FootballPlay temp = (FootballPlay)currentPlaybook.FootballPlays[currentPlay.TreeNode.Text];
+						FootballPlay playbookPlay = (FootballPlay)currentPlaybook.FootballPlays[currentPlay.TreeNode.Text];
 						
-						temp.TreeNode.Text = currentPlay.TreeNode.Text;
-						temp.BackGroundImageFileName = currentPlay.BackGroundImageFileName;
+						playbookPlay.TreeNode.Text = currentPlay.TreeNode.Text;
+						playbookPlay.BackGroundImageFileName = currentPlay.BackGroundImageFileName;
 					}
 					
 
@@ -477,7 +476,7 @@ namespace OblaTo.PlayEditor.Football
 		{
 			// This flag becomes true only when the user answers No, and then it stops the node
 			// from being removed below.
-			bool deletePlay = false;
+			bool keepPlay = false;
 			
 			if (currentPlay != null && !currentPlay.IsDisposed)
 			{
@@ -500,11 +499,11 @@ namespace OblaTo.PlayEditor.Football
 					}
 					else
 					{
-						deletePlay = true;
+						keepPlay = true;
 					}
 				}
 
-				if (!deletePlay)
+				if (!keepPlay)
 				{
 					this.peeExplorer.RemovePlayNode(currentPlay);
 					
@@ -632,8 +631,8 @@ namespace OblaTo.PlayEditor.Football
 
         private void picPlay_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
 		{
-			FootballPlayer data = (FootballPlayer)e.Data.GetData(typeof(FootballPlayer));
-			if (data != null)
+			FootballPlayer draggedPlayer = (FootballPlayer)e.Data.GetData(typeof(FootballPlayer));
+			if (draggedPlayer != null)
 			{
 				//Create a brand new instance of the object
 				Point figurePoint = new Point(e.X, e.Y);
@@ -642,8 +641,8 @@ namespace OblaTo.PlayEditor.Football
 
 				// A new player is built from the dragged template's shape type, first gradient
 				// color and text, so the template in the tree is never placed on the field itself.
-				currentPlayer = new FootballPlayer(false, figurePoint, data.Shape.Type, data.GradientColor1, System.Drawing.Color.White, System.Drawing.Color.Black,
-					data.Text, true, true, 500, 
+				currentPlayer = new FootballPlayer(false, figurePoint, draggedPlayer.Shape.Type, draggedPlayer.GradientColor1, System.Drawing.Color.White, System.Drawing.Color.Black,
+					draggedPlayer.Text, true, true, 500, 
 					this.determineRouteAlignment());
 				currentPlayer.Shape.SetGraphicsPath(0);
 

@@ -35,7 +35,6 @@ namespace OblaTo.PlayEditor.Football
 		/// </summary>
 		void Shape_MouseUp(object sender, MouseEventArgs e)
 		{
-			Control c = (Control)sender;
 			clearPlayContextMenu();
 			this.ctxtExplorerMenuItemDeletePlay.Click -= new System.EventHandler(this.btnPlayDelete_Click);
 			if (this.ctxtExplorerMenuItemDeletePlay.Parent == this.ctxtPlayMenu) this.ctxtPlayMenu.MenuItems.Remove(this.ctxtExplorerMenuItemDeletePlay);
@@ -273,11 +272,11 @@ namespace OblaTo.PlayEditor.Football
 			}
 		}
 		/// <summary>
-		/// The default 0 is DashStyle.Solid, so having no checked button gives a solid line.
+		/// The default is DashStyle.Solid, so having no checked button gives a solid line.
 		/// </summary>
 		private DashStyle determineRouteLineType()
 		{
-			DashStyle routeType = 0;
+			DashStyle routeType = DashStyle.Solid;
 			foreach (Control rb in gbxRouteImageStyle.Controls)
 			{
 				RadioButton rbtn = (RadioButton)rb;
@@ -323,11 +322,11 @@ namespace OblaTo.PlayEditor.Football
 			}
 		}
 		/// <summary>
-		/// Returns value 0 of EndStyle when no button is checked.
+		/// Returns EndStyle.Arrow when no button is checked.
 		/// </summary>
 		private FootballRoute.EndStyle determineRouteEndType()
 		{
-			FootballRoute.EndStyle routeEndType = 0;
+			FootballRoute.EndStyle routeEndType = FootballRoute.EndStyle.Arrow;
 			foreach (Control rb in gbxRouteImageEndType.Controls)
 			{
 				RadioButton rbtn = (RadioButton)rb;
@@ -535,18 +534,18 @@ namespace OblaTo.PlayEditor.Football
 		/// </summary>
 		private Color determinePlayerColor()
 		{
-			Color routeColor = Color.White;
+			Color playerColor = Color.White;
 			foreach (Control rb in gbxPlayerImageColor.Controls)
 			{
 				RadioButton rbtn = (RadioButton)rb;
 				if (rbtn.Checked)
 				{
-					routeColor = (Color)rbtn.Tag;
+					playerColor = (Color)rbtn.Tag;
 					break;//foreach
 				}
 			}
 
-			return routeColor;
+			return playerColor;
 		}
 		private void setPlayerRadioButtonColor(Color playerColor)
 		{
@@ -564,7 +563,7 @@ namespace OblaTo.PlayEditor.Football
 		/// Each player colour handler sets GradientColor1, refreshes the preview from the
 		/// explorer's current node and returns focus to the explorer.
 		/// </summary>
-		private void radRed_CheckedChanged(object sender, EventArgs e)
+		private void radPlayerImageRed_CheckedChanged(object sender, EventArgs e)
 		{
 			if (radPlayerImageRed.Checked && currentPlayer != null && !currentPlayer.IsDisposed)
 			{
@@ -608,7 +607,7 @@ namespace OblaTo.PlayEditor.Football
 		/// </summary>
 		private ShapeType determinePlayerShape()
 		{
-			ShapeType playerShape = (ShapeType)ShapeType.Ellipse;
+			ShapeType playerShape = ShapeType.Ellipse;
 			foreach (Control rb in this.gbxPlayerImageShape.Controls)
 			{
 				RadioButton rbtn = (RadioButton)rb;

@@ -353,7 +353,7 @@ namespace OblaTo.PlayEditor.Football
 
             // Finds the Playbooks folder under the root by matching its text to the enum name,
             // then expands it so the new node is visible.
-            TreeNode playbooksNode = peeExplorer.FindNodeByText(peeExplorer.Nodes[PlayEditorExplorer.RootNode], OblaTo.PlayEditor.IControls.ExplorerControl.PlayEditorExplorer.RootChildrenNodeTypes.Playbooks.ToString());
+            TreeNode playbooksNode = peeExplorer.FindNodeByText(peeExplorer.Nodes[PlayEditorExplorer.RootNode], PlayEditorExplorer.RootChildrenNodeTypes.Playbooks.ToString());
             playbooksNode.Expand();
             peeExplorer.Sorted = false;
             // Sorting is turned off only while the node is added and is turned back on right
@@ -406,13 +406,13 @@ namespace OblaTo.PlayEditor.Football
             if (currentPlaybook != null && 
                 currentPlaybook.IsDisposed == false)
             {
-                bool result = false;
+                bool labelNotUnique = false;
                 if (validateLabel)
                 {               
                     // True here means the node's name clashes with another, which blocks the save.
-                    result = peeExplorer.LabelNotUnique(currentPlaybook.TreeNode);
+                    labelNotUnique = peeExplorer.LabelNotUnique(currentPlaybook.TreeNode);
                 }
-                if (!result || 
+                if (!labelNotUnique || 
                     !validateLabel )
                 {		//If name is OK
                     currentPlaybook.Save();
@@ -726,7 +726,7 @@ namespace OblaTo.PlayEditor.Football
         /// </summary>
         private void pnlPlaybook_DragEnter(object sender, System.Windows.Forms.DragEventArgs e)
         {
-            TreeNode thisNode = peeExplorer.FindNodeByText(peeExplorer.Nodes[PlayEditorExplorer.RootNode], OblaTo.PlayEditor.IControls.ExplorerControl.PlayEditorExplorer.RootChildrenNodeTypes.Plays.ToString());
+            TreeNode thisNode = peeExplorer.FindNodeByText(peeExplorer.Nodes[PlayEditorExplorer.RootNode], PlayEditorExplorer.RootChildrenNodeTypes.Plays.ToString());
             if (peeExplorer.IsPlaySubNodeSelected &&
                 currentPlaybook != null &&
                 currentPlaybook.IsDisposed == false &&
