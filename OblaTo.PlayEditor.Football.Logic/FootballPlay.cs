@@ -155,10 +155,10 @@ namespace OblaTo.PlayEditor.Football.Logic
             // colour, text, tree node and route alignment, and a new route keeping colour, line
             // type and end type. The copy then gets a unique name and is saved.
             copyPlay = new FootballPlay(PicPlay);
-            var dict = footballPlayers.GetEnumerator();
-            while (dict.MoveNext())
+            var dictEnum = footballPlayers.GetEnumerator();
+            while (dictEnum.MoveNext())
             {
-                var footballPlayer = (FootballPlayer) dict.Value;
+                var footballPlayer = (FootballPlayer) dictEnum.Value;
                 var copyPlayer = new FootballPlayer(false, footballPlayer.Shape.Location,
                     footballPlayer.Shape.Type, footballPlayer.Shape.GradientColor1, 
                     Color.White, Color.Black, footballPlayer.Text, 
@@ -382,10 +382,10 @@ namespace OblaTo.PlayEditor.Football.Logic
 
             try
             {
-                var dict = footballPlayers.GetEnumerator();
-                while (dict.MoveNext())
+                var dictEnum = footballPlayers.GetEnumerator();
+                while (dictEnum.MoveNext())
                 {
-                    var footballPlayer = (FootballPlayer) dict.Value;
+                    var footballPlayer = (FootballPlayer) dictEnum.Value;
                     footballPlayer.Shape.SetGraphicsPath(0);
                     footballPlayer.Shape.Enabled = true;
                     controlToPaint.Controls.Add(footballPlayer.Shape);
@@ -414,10 +414,10 @@ namespace OblaTo.PlayEditor.Football.Logic
                 // draw the routes then the players
                 if (footballPlayers.Count > 0)
                 {
-                    var dict = footballPlayers.GetEnumerator();
-                    while (dict.MoveNext())
+                    var dictEnum = footballPlayers.GetEnumerator();
+                    while (dictEnum.MoveNext())
                     {
-                        var footballPlayer = (FootballPlayer) dict.Value;
+                        var footballPlayer = (FootballPlayer) dictEnum.Value;
 
                         // draw the player's route
                         if (footballPlayer.Route != null && !footballPlayer.Route.IsDisposed)
@@ -497,14 +497,14 @@ namespace OblaTo.PlayEditor.Football.Logic
             {
                 if (footballPlayers.Count > 0)
                 {
-                    var dict = footballPlayers.GetEnumerator();
+                    var dictEnum = footballPlayers.GetEnumerator();
 
                     // The table is known not to be empty here, so this first move always lands on
                     // an entry.
-                    dict.MoveNext();
+                    dictEnum.MoveNext();
 
                     // clear the parent - players are all child controls of the parent
-                    var footballPlayer = (FootballPlayer) dict.Value;
+                    var footballPlayer = (FootballPlayer) dictEnum.Value;
                     if (footballPlayer.Shape.Parent != null)
                         footballPlayer.Shape.Parent.Controls.Clear();
 
@@ -513,9 +513,9 @@ namespace OblaTo.PlayEditor.Football.Logic
                         footballPlayer.Route.Graphic.StopPainting();
 
                     // iterate the collection, and stop painting any route that exists
-                    while (dict.MoveNext())
+                    while (dictEnum.MoveNext())
                     {
-                        footballPlayer = (FootballPlayer) dict.Value;
+                        footballPlayer = (FootballPlayer) dictEnum.Value;
                         if (footballPlayer.Route != null && !footballPlayer.Route.IsDisposed)
                             footballPlayer.Route.Graphic.StopPainting();
                     }
@@ -588,10 +588,10 @@ namespace OblaTo.PlayEditor.Football.Logic
                 {
                     if (footballPlayers != null)
                     {
-                        var dict = footballPlayers.GetEnumerator();
-                        while (dict.MoveNext())
+                        var dictEnum = footballPlayers.GetEnumerator();
+                        while (dictEnum.MoveNext())
                         {
-                            var player = (FootballPlayer) dict.Value;
+                            var player = (FootballPlayer) dictEnum.Value;
                             if (player.Route != null)
                                 player.Route.Dispose();
                         }
@@ -751,10 +751,10 @@ namespace OblaTo.PlayEditor.Football.Logic
         /// </summary>
         private void InitializeRouteIDs()
         {
-            var dict = footballPlayers.GetEnumerator();
-            while (dict.MoveNext())
+            var dictEnum = footballPlayers.GetEnumerator();
+            while (dictEnum.MoveNext())
             {
-                var player = (FootballPlayer) dict.Value;
+                var player = (FootballPlayer) dictEnum.Value;
                 if (player.Route != null)
                 {
                     player.RouteID = 0;
@@ -769,10 +769,10 @@ namespace OblaTo.PlayEditor.Football.Logic
         /// </summary>
         private void ClearRoutes()
         {
-            var dict = footballPlayers.GetEnumerator();
-            while (dict.MoveNext())
+            var dictEnum = footballPlayers.GetEnumerator();
+            while (dictEnum.MoveNext())
             {
-                var player = (FootballPlayer) dict.Value;
+                var player = (FootballPlayer) dictEnum.Value;
                 if (player.Route != null && !player.Route.IsDisposed)
                 {
                     player.RouteID = 0;
@@ -792,10 +792,10 @@ namespace OblaTo.PlayEditor.Football.Logic
             // Redraw player names if they exist
             if (DisplayNames && FootballPlayers.Count > 0)
             {
-                var dict = footballPlayers.GetEnumerator();
-                while (dict.MoveNext())
+                var dictEnum = footballPlayers.GetEnumerator();
+                while (dictEnum.MoveNext())
                 {
-                    var player = (FootballPlayer) dict.Value;
+                    var player = (FootballPlayer) dictEnum.Value;
                     if (!player.Shape.IsMovable)
                         DrawPlayerNames(e.Graphics, player);
                 }

@@ -218,7 +218,7 @@ namespace OblaTo.PlayEditor.Football.Logic
             }
 
             // The key should be the text of the play for it to work.
-            return (this.footballPlays.Contains(play.TreeNode.Text) ? false : true);
+            return !this.footballPlays.Contains(play.TreeNode.Text);
         }
 
         //This static method loads one playbook into a Football playbook.
@@ -240,8 +240,8 @@ namespace OblaTo.PlayEditor.Football.Logic
             // A fresh instance is made even when no row is left; the else branch then drops it.
             if(playbookIndex < dataSetOfAllPlaybooks.Tables[0].Rows.Count)
             {
-                DataRow drow = dataSetOfAllPlaybooks.Tables[0].Rows[playbookIndex];
-                footballPlaybook.LoadPlaybook(drow);
+                DataRow playbookDataRow = dataSetOfAllPlaybooks.Tables[0].Rows[playbookIndex];
+                footballPlaybook.LoadPlaybook(playbookDataRow);
                 playbookIndex++;
             }
             else

@@ -148,9 +148,9 @@ namespace OblaTo.PlayEditor.Football.Logic
 
             base.Shape.UsingGradientBack = true;
             //Image size constraints: Square Pitcture 32 x 32.
-            base.Shape.Size = new Size(32, 32);
-            // Turning resizing off keeps the shape at the 32 by 32 size set just above, the size
-            // PlayerImageSize describes.
+            base.Shape.Size = new Size((int)PlayerImageSize.Width, (int)PlayerImageSize.Height);
+            // Turning resizing off keeps the shape at the PlayerImageSize set just above, 32 by 32,
+            // so every player is drawn the same size.
             base.Shape.Resizable = false;
         }
 
@@ -161,7 +161,7 @@ namespace OblaTo.PlayEditor.Football.Logic
         /// </summary>
         public FootballPlayer(bool playerCreationBroadcast, ShapeType graphicShape, Color graphicColor1,
             Color graphicColor2, Color borderColor, string name) 
-            : base(graphicShape, new Size(32, 32), graphicColor1, graphicColor2, borderColor, name)
+            : base(graphicShape, new Size((int)PlayerImageSize.Width, (int)PlayerImageSize.Height), graphicColor1, graphicColor2, borderColor, name)
         {
             this.creationBroadcast = playerCreationBroadcast;
             //Set defaults.  These are essential for a successful placement.
@@ -196,7 +196,7 @@ namespace OblaTo.PlayEditor.Football.Logic
                               bool graphicBlinkingBorder, 
                               int graphicBlinkingBorderInterval, 
                               ContentAlignment theRouteAlignment)  
-                : base(graphicLocation, graphicShape, new Size(32, 32), graphicColor1, 
+                : base(graphicLocation, graphicShape, new Size((int)PlayerImageSize.Width, (int)PlayerImageSize.Height), graphicColor1, 
                         graphicColor2, borderColor, name, graphicMovable, graphicBlinkingBorder, 
                         graphicBlinkingBorderInterval)
         {
