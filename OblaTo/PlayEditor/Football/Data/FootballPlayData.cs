@@ -302,7 +302,6 @@ namespace OblaTo.PlayEditor.Football.Data
 					// The schema query adds a Play table to ds with the right columns and no rows,
 					// which gives the reader's values a typed table to land in.
 					DataTable[] TableSchema = GetTableSchema( ds );
-					TableSchema[ 0 ].NewRow();
 
 					// Next we retreive the row in the database and we put it in a ADO.NET DataReader
 					string sqlCmd = "SELECT * FROM " + TableName + " WHERE " + Column.ID.ToString() + " = " + PlayID;

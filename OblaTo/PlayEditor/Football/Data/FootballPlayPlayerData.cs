@@ -432,7 +432,6 @@ namespace OblaTo.PlayEditor.Football.Data
                     // The schema is loaded first so the DataSet holds a table whose columns line
                     // up with SELECT *, ready for the raw value array added below.
                     DataTable[] DataTables = GetTableSchema(dsPlayPlayer);
-                    DataRow dtRow = DataTables[0].NewRow();
 
                     // PlayPlayerID 40 gives "SELECT * FROM PlayPlayer WHERE ID = 40".
                     reader = GenericDataMethods.ExecuteReader(connection, CommandType.Text,

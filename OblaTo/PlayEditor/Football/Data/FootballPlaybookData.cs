@@ -289,7 +289,6 @@ namespace OblaTo.PlayEditor.Football.Data
 				{
 					resultsDS = new DataSet();
 					DataTable[] resultsTables = GetTableSchema(resultsDS);
-					resultsTables[0].NewRow();
 
 					String commandString = "SELECT * FROM " + 
 						FootballPlaybookData.TableName + " WHERE " +

@@ -316,7 +316,6 @@ namespace OblaTo.PlayEditor.Football.Data
                     ds = new DataSet();
                     dt = GetTableSchema(ds);
 
-                    DataRow dataRow = dt[0].NewRow();
 
                     string sql = @"SELECT * FROM " + FootballPlaybookPlayData.TableName +
                         " WHERE " + FootballPlaybookPlayData.Column.ID.ToString() +

@@ -249,7 +249,6 @@ namespace OblaTo.PlayEditor.Football.Data
                     // the reader's values by position. Both queries use SELECT * on the same
                     // table, so the columns line up.
                     DataTables = GetTableSchema( ds );
-                    DataRow dr = DataTables[ 0 ].NewRow();
 
                     commandString = "SELECT * FROM " + TableName + " WHERE " +
                                         Column.ID.ToString() + " = " + RouteID;

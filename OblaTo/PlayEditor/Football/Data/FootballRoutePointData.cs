@@ -236,7 +236,6 @@ namespace OblaTo.PlayEditor.Football.Data
           ds = new DataSet();
           // The data reader needs to expose a schema.
           DataTable[] dataSchema = GetTableSchema( ds );
-          DataRow dr = dataSchema[0].NewRow();
           // declare the reader
           string CommandText = "SELECT * FROM RoutePoint WHERE "
                              + FootballRoutePointData.Column.ID.ToString()
